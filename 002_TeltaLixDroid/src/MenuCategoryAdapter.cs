@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using Android.App;
+using Android.Views;
+using Android.Widget;
+using Android.Graphics;
+
+namespace TeltaLix.Droid
+{
+    class MenuCategoryAdapter : BaseAdapter<string>
+    {
+        List<string> items;
+        EventHandler clickEvent;
+        public TextView categoryTextView { get; private set; }
+        Activity context;
+        public MenuCategoryAdapter(List<string> _items, EventHandler _clickEvent, Activity _context)
+        {
+            items = _items;
+            clickEvent = _clickEvent;
+            context = _context;
+        }
+
+        public override long GetItemId(int position)
+        {
+            return position;
+        }
+
+        public override int Count
+        {
+            get
+            {
+                return items.Count;
+            }
+        }
+
+        public override string this[int position]
+        {
+            get
+            {
+                return items[position];
+            }
+        }
+
+        public override View GetView(int position, View convertView, ViewGroup parent)
+        {
+            View view = convertView;
+            if (view == null) // otherwise create a new one
+                view = LayoutInflater.From(context).Inflate(Resource.Layout.menu_categories_item, parent, false);
+
+            // The property keeps only the text view of the last row bound, not one per row.
+            categoryTextView = view.FindViewById<TextView>(Resource.Id.categoryTextView);
+            // Only the first row gets the orange 18-size style; recycled views are never reset, so
+            // a view reused from row 0 keeps that style at other positions.
+            if(position == 0)
+            {
+                categoryTextView.SetTextColor(Color.Rgb(198, 114, 37));
+                categoryTextView.TextSize = 18;
+            }
+            categoryTextView.Text = items[position];
+            categoryTextView.Tag = position;
+            // Removing before adding keeps a recycled view from collecting the handler twice and
+            // firing it once per extra subscription.
+            categoryTextView.Click -= clickEvent;
+            categoryTextView.Click += clickEvent;
+            
+            return view;
+        }
+    }
+}
