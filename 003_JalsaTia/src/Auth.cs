@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 namespace JalsaTia
 {  
     public class ResponseAuth
@@ -31,5 +32,17 @@ namespace JalsaTia
         {
         }
         public T response { get; set; }
+    }
+
+    public class ResponseAvailableLocations : ResponseResult<AvailableLocations[]>
+    {
+    }
+
+    public class AvailableDetails : ResponseResult<List<AvailableDetailsGroup>>
+    {
+    }
+
+    public class LocationDetail : ResponseResult<LocationInfo>
+    {
     }
 }

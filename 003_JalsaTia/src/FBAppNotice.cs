@@ -11,6 +11,8 @@ namespace JalsaTia
         public bool activate { get; set; }
         [JsonProperty("allow_disable")]
         public bool allowDisable { get; set; }
+        [JsonProperty("title")]
+        public LangDict title { get; set; }
         [JsonProperty("body")]
         public LangDict body { get; set; }
     }

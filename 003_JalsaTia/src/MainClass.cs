@@ -14,7 +14,11 @@ namespace JalsaTia
 
         public static void Main(string[] args)
         {
-            LocalDataStore.GetInstance().SetPath("/Users/user/Documents/Developer/JalsaTia/local.dbx");
+            // Settings: the backend, its site token and the database file; the defaults point at this machine.
+            ConnectManager.siteUri = Environment.GetEnvironmentVariable("TELTALIX_BACKEND_URL") ?? "http://127.0.0.1:5080/";
+            ConnectManager.site_token = Environment.GetEnvironmentVariable("TELTALIX_SITE_TOKEN") ?? "dev-site-token";
+            LocalDataStore.GetInstance().SetPath(Environment.GetEnvironmentVariable("TELTALIX_DB") ?? "local.dbx");
+            FirebaseManager.LoadAppConfig();
 
             /*****Login then get auth**************/
             CustomerDetail detail = new CustomerDetail();            

@@ -508,4 +508,29 @@ namespace JalsaTia
         public string created_at { get; set; }
 
     }
+
+    public class DBLocalImage
+    {
+        public DBLocalImage()
+        {
+        }
+        public string name { get; set; }
+        public string path { get; set; }
+    }
+
+    public class DBOneSignalDeviceToken
+    {
+        public DBOneSignalDeviceToken()
+        {
+        }
+        public string token { get; set; }
+    }
+
+    public class DBLocale
+    {
+        public DBLocale()
+        {
+        }
+        public string locale { get; set; }
+    }
 }

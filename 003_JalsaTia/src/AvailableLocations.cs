@@ -1,0 +1,11 @@
+namespace JalsaTia
+{
+	/// <summary>
+	/// A location that has shifts on the asked date.
+	/// </summary>
+	public class AvailableLocations
+	{
+		public int id { get; set; }
+		public string name { get; set; }
+	}
+}
