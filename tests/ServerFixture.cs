@@ -1,0 +1,60 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using JalsaTia;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// Starts stubs/server on a free local port once, and points the core at it as the app's start does.
+	/// </summary>
+	public class ServerFixture : IDisposable
+	{
+		public readonly Process server;
+		readonly StringBuilder output = new StringBuilder();
+
+		public ServerFixture()
+		{
+			var bin = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd('/'));
+			var root = bin;
+			while (!File.Exists(Path.Combine(root.FullName, "TeltaLix.sln"))) root = root.Parent;
+			string dll = Path.Combine(root.FullName, "stubs", "server", "bin", bin.Parent.Name, bin.Name, "Server.dll");
+			var listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			string url = "http://127.0.0.1:" + port + "/";
+			var ready = new TaskCompletionSource<bool>();
+			server = new Process { StartInfo = new ProcessStartInfo("dotnet", "\"" + dll + "\" --urls " + url) { RedirectStandardOutput = true, UseShellExecute = false } };
+			server.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); if (e.Data != null && e.Data.Contains("listening")) ready.TrySetResult(true); };
+			server.Start();
+			server.BeginOutputReadLine();
+			Assert.True(ready.Task.Wait(30000), "the server stand-in did not start");
+
+			ConnectManager.siteUri = url;
+			ConnectManager.site_token = "dev-site-token";
+			FirebaseManager.configUri = url + "config.json";
+			Assert.True(FirebaseManager.LoadAppConfig());
+			Localise.currLocale = LOCALE.en.GetDescriptionFromEnumValue();
+			LocalDataStore.GetInstance().SetPath(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dbx"));
+		}
+
+		/// <summary>The server's console, where the SMS stand-in prints PINs.</summary>
+		public string Output { get { lock (output) return output.ToString(); } }
+
+		public void Dispose()
+		{
+			server.Kill();
+		}
+	}
+
+	[CollectionDefinition("server")]
+	public class ServerCollection : ICollectionFixture<ServerFixture>
+	{
+	}
+}
