@@ -33,20 +33,20 @@ IResult WithOrder(HttpRequest r, int id, Func<Customer, Order, IResult> f) => Au
 	shop.orders.FirstOrDefault(o => o.id == id && o.customer_id == c.id) is Order o ? f(c, o) : Err(404, "Order not found", "not_found"));
 IResult Open(Order o, Func<IResult> f) => o.status == "pending" ? f() : Err(422, "The order is " + o.status + " and can not be changed");
 
-// Query string and form parameters together; the form is read as multipart or url-encoded, whatever the header says.
+// Query string and form parameters together (a name sent twice keeps its last value, as the locale that CustomerUpdater adds); the form is read as multipart or url-encoded, whatever the header says.
 async Task<Dictionary<string, string>> Params(HttpRequest r)
 {
-	var p = r.Query.ToDictionary(q => q.Key, q => q.Value.ToString());
+	var p = r.Query.ToDictionary(q => q.Key, q => q.Value.LastOrDefault());
 	if (r.Method == "GET" || r.Method == "DELETE")
 		return p;
 	try
 	{
-		foreach (var f in await r.ReadFormAsync()) p[f.Key] = f.Value.ToString();
+		foreach (var f in await r.ReadFormAsync()) p[f.Key] = f.Value.LastOrDefault();
 	}
 	catch (Exception)
 	{
 		r.Body.Position = 0;
-		foreach (var f in QueryHelpers.ParseQuery(await new StreamReader(r.Body).ReadToEndAsync())) p[f.Key] = f.Value.ToString();
+		foreach (var f in QueryHelpers.ParseQuery(await new StreamReader(r.Body).ReadToEndAsync())) p[f.Key] = f.Value.LastOrDefault();
 	}
 	return p;
 }
