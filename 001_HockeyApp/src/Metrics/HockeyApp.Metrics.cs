@@ -213,6 +213,21 @@ namespace HockeyApp.Metrics
 			return __ret;
 		}
 
+		[Register ("getWriter", "(Ljava/net/HttpURLConnection;)Ljava/io/Writer;", "GetGetWriter_Ljava_net_HttpURLConnection_Handler")]
+		protected virtual global::Java.IO.Writer GetWriter (global::Java.Net.HttpURLConnection connection)
+		{
+			if (id_getWriter_Ljava_net_HttpURLConnection_ == IntPtr.Zero)
+				id_getWriter_Ljava_net_HttpURLConnection_ = JNIEnv.GetMethodID (class_ref, "getWriter", "(Ljava/net/HttpURLConnection;)Ljava/io/Writer;");
+			try {
+				JValue [] __args = new JValue [] { new JValue (connection) };
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Java.IO.Writer> (JNIEnv.CallObjectMethod (Handle, id_getWriter_Ljava_net_HttpURLConnection_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Java.IO.Writer> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getWriter", "(Ljava/net/HttpURLConnection;)Ljava/io/Writer;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
+
 		static IntPtr id_getWriter_Ljava_net_HttpURLConnection_;
 		/// <summary>
 		/// These delegates are filled lazily by their handler methods below, each only on first
@@ -247,6 +262,21 @@ namespace HockeyApp.Metrics
 			return __this.IsExpected (responseCode);
 		}
 
+		[Register ("isExpected", "(I)Z", "GetIsExpected_IHandler")]
+		protected virtual bool IsExpected (int responseCode)
+		{
+			if (id_isExpected_I == IntPtr.Zero)
+				id_isExpected_I = JNIEnv.GetMethodID (class_ref, "isExpected", "(I)Z");
+			try {
+				JValue [] __args = new JValue [] { new JValue (responseCode) };
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallBooleanMethod (Handle, id_isExpected_I, __args);
+				else
+					return JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isExpected", "(I)Z"), __args);
+			} finally {
+			}
+		}
+
 		static Delegate GetIsRecoverableError_IHandler ()
 		{
 			if (cb_isRecoverableError_I == null)
@@ -258,6 +288,21 @@ namespace HockeyApp.Metrics
 		{
 			global::HockeyApp.Metrics.Sender __this = global::Java.Lang.Object.GetObject<global::HockeyApp.Metrics.Sender> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.IsRecoverableError (responseCode);
+		}
+
+		[Register ("isRecoverableError", "(I)Z", "GetIsRecoverableError_IHandler")]
+		protected virtual bool IsRecoverableError (int responseCode)
+		{
+			if (id_isRecoverableError_I == IntPtr.Zero)
+				id_isRecoverableError_I = JNIEnv.GetMethodID (class_ref, "isRecoverableError", "(I)Z");
+			try {
+				JValue [] __args = new JValue [] { new JValue (responseCode) };
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallBooleanMethod (Handle, id_isRecoverableError_I, __args);
+				else
+					return JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isRecoverableError", "(I)Z"), __args);
+			} finally {
+			}
 		}
 
 		static Delegate GetLoadData_Ljava_io_File_Handler ()
@@ -275,6 +320,21 @@ namespace HockeyApp.Metrics
 			// reference.
 			IntPtr __ret = JNIEnv.NewString (__this.LoadData (file));
 			return __ret;
+		}
+
+		[Register ("loadData", "(Ljava/io/File;)Ljava/lang/String;", "GetLoadData_Ljava_io_File_Handler")]
+		protected virtual string LoadData (global::Java.IO.File file)
+		{
+			if (id_loadData_Ljava_io_File_ == IntPtr.Zero)
+				id_loadData_Ljava_io_File_ = JNIEnv.GetMethodID (class_ref, "loadData", "(Ljava/io/File;)Ljava/lang/String;");
+			try {
+				JValue [] __args = new JValue [] { new JValue (file) };
+				if (GetType () == ThresholdType)
+					return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_loadData_Ljava_io_File_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "loadData", "(Ljava/io/File;)Ljava/lang/String;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
 		}
 
 		static Delegate GetOnResponse_Ljava_net_HttpURLConnection_ILjava_lang_String_Ljava_io_File_Handler ()
@@ -295,6 +355,23 @@ namespace HockeyApp.Metrics
 			__this.OnResponse (connection, responseCode, payload, fileToSend);
 		}
 
+		[Register ("onResponse", "(Ljava/net/HttpURLConnection;ILjava/lang/String;Ljava/io/File;)V", "GetOnResponse_Ljava_net_HttpURLConnection_ILjava_lang_String_Ljava_io_File_Handler")]
+		protected virtual void OnResponse (global::Java.Net.HttpURLConnection connection, int responseCode, string payload, global::Java.IO.File fileToSend)
+		{
+			if (id_onResponse_Ljava_net_HttpURLConnection_ILjava_lang_String_Ljava_io_File_ == IntPtr.Zero)
+				id_onResponse_Ljava_net_HttpURLConnection_ILjava_lang_String_Ljava_io_File_ = JNIEnv.GetMethodID (class_ref, "onResponse", "(Ljava/net/HttpURLConnection;ILjava/lang/String;Ljava/io/File;)V");
+			IntPtr native_payload = JNIEnv.NewString (payload);
+			try {
+				JValue [] __args = new JValue [] { new JValue (connection), new JValue (responseCode), new JValue (native_payload), new JValue (fileToSend) };
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_onResponse_Ljava_net_HttpURLConnection_ILjava_lang_String_Ljava_io_File_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onResponse", "(Ljava/net/HttpURLConnection;ILjava/lang/String;Ljava/io/File;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_payload);
+			}
+		}
+
 		static Delegate GetOnUnexpected_Ljava_net_HttpURLConnection_ILjava_lang_StringBuilder_Handler ()
 		{
 			if (cb_onUnexpected_Ljava_net_HttpURLConnection_ILjava_lang_StringBuilder_ == null)
@@ -312,6 +389,21 @@ namespace HockeyApp.Metrics
 			__this.OnUnexpected (connection, responseCode, builder);
 		}
 
+		[Register ("onUnexpected", "(Ljava/net/HttpURLConnection;ILjava/lang/StringBuilder;)V", "GetOnUnexpected_Ljava_net_HttpURLConnection_ILjava_lang_StringBuilder_Handler")]
+		protected virtual void OnUnexpected (global::Java.Net.HttpURLConnection connection, int responseCode, global::Java.Lang.StringBuilder builder)
+		{
+			if (id_onUnexpected_Ljava_net_HttpURLConnection_ILjava_lang_StringBuilder_ == IntPtr.Zero)
+				id_onUnexpected_Ljava_net_HttpURLConnection_ILjava_lang_StringBuilder_ = JNIEnv.GetMethodID (class_ref, "onUnexpected", "(Ljava/net/HttpURLConnection;ILjava/lang/StringBuilder;)V");
+			try {
+				JValue [] __args = new JValue [] { new JValue (connection), new JValue (responseCode), new JValue (builder) };
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_onUnexpected_Ljava_net_HttpURLConnection_ILjava_lang_StringBuilder_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onUnexpected", "(Ljava/net/HttpURLConnection;ILjava/lang/StringBuilder;)V"), __args);
+			} finally {
+			}
+		}
+
 		static Delegate GetReadResponse_Ljava_net_HttpURLConnection_Ljava_lang_StringBuilder_Handler ()
 		{
 			if (cb_readResponse_Ljava_net_HttpURLConnection_Ljava_lang_StringBuilder_ == null)
@@ -327,6 +419,21 @@ namespace HockeyApp.Metrics
 			// ReadResponse appends there is visible to the caller after it returns.
 			global::Java.Lang.StringBuilder builder = global::Java.Lang.Object.GetObject<global::Java.Lang.StringBuilder> (native_builder, JniHandleOwnership.DoNotTransfer);
 			__this.ReadResponse (connection, builder);
+		}
+
+		[Register ("readResponse", "(Ljava/net/HttpURLConnection;Ljava/lang/StringBuilder;)V", "GetReadResponse_Ljava_net_HttpURLConnection_Ljava_lang_StringBuilder_Handler")]
+		protected virtual void ReadResponse (global::Java.Net.HttpURLConnection connection, global::Java.Lang.StringBuilder builder)
+		{
+			if (id_readResponse_Ljava_net_HttpURLConnection_Ljava_lang_StringBuilder_ == IntPtr.Zero)
+				id_readResponse_Ljava_net_HttpURLConnection_Ljava_lang_StringBuilder_ = JNIEnv.GetMethodID (class_ref, "readResponse", "(Ljava/net/HttpURLConnection;Ljava/lang/StringBuilder;)V");
+			try {
+				JValue [] __args = new JValue [] { new JValue (connection), new JValue (builder) };
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_readResponse_Ljava_net_HttpURLConnection_Ljava_lang_StringBuilder_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "readResponse", "(Ljava/net/HttpURLConnection;Ljava/lang/StringBuilder;)V"), __args);
+			} finally {
+			}
 		}
 
 		static Delegate GetRequestCountHandler ()
@@ -382,6 +489,23 @@ namespace HockeyApp.Metrics
 			global::Java.IO.File file = global::Java.Lang.Object.GetObject<global::Java.IO.File> (native_file, JniHandleOwnership.DoNotTransfer);
 			string persistedData = JNIEnv.GetString (native_persistedData, JniHandleOwnership.DoNotTransfer);
 			__this.Send (connection, file, persistedData);
+		}
+
+		[Register ("send", "(Ljava/net/HttpURLConnection;Ljava/io/File;Ljava/lang/String;)V", "GetSend_Ljava_net_HttpURLConnection_Ljava_io_File_Ljava_lang_String_Handler")]
+		protected virtual void Send (global::Java.Net.HttpURLConnection connection, global::Java.IO.File file, string persistedData)
+		{
+			if (id_send_Ljava_net_HttpURLConnection_Ljava_io_File_Ljava_lang_String_ == IntPtr.Zero)
+				id_send_Ljava_net_HttpURLConnection_Ljava_io_File_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "send", "(Ljava/net/HttpURLConnection;Ljava/io/File;Ljava/lang/String;)V");
+			IntPtr native_persistedData = JNIEnv.NewString (persistedData);
+			try {
+				JValue [] __args = new JValue [] { new JValue (connection), new JValue (file), new JValue (native_persistedData) };
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_send_Ljava_net_HttpURLConnection_Ljava_io_File_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "send", "(Ljava/net/HttpURLConnection;Ljava/io/File;Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_persistedData);
+			}
 		}
 
 		static IntPtr id_send_Ljava_net_HttpURLConnection_Ljava_io_File_Ljava_lang_String_;
@@ -475,6 +599,23 @@ namespace HockeyApp.Metrics
 			global::Java.IO.File file = global::Java.Lang.Object.GetObject<global::Java.IO.File> (native_file, JniHandleOwnership.DoNotTransfer);
 			string persistedData = JNIEnv.GetString (native_persistedData, JniHandleOwnership.DoNotTransfer);
 			__this.TriggerSendingForTesting (connection, file, persistedData);
+		}
+
+		[Register ("triggerSendingForTesting", "(Ljava/net/HttpURLConnection;Ljava/io/File;Ljava/lang/String;)V", "GetTriggerSendingForTesting_Ljava_net_HttpURLConnection_Ljava_io_File_Ljava_lang_String_Handler")]
+		protected virtual void TriggerSendingForTesting (global::Java.Net.HttpURLConnection connection, global::Java.IO.File file, string persistedData)
+		{
+			if (id_triggerSendingForTesting_Ljava_net_HttpURLConnection_Ljava_io_File_Ljava_lang_String_ == IntPtr.Zero)
+				id_triggerSendingForTesting_Ljava_net_HttpURLConnection_Ljava_io_File_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "triggerSendingForTesting", "(Ljava/net/HttpURLConnection;Ljava/io/File;Ljava/lang/String;)V");
+			IntPtr native_persistedData = JNIEnv.NewString (persistedData);
+			try {
+				JValue [] __args = new JValue [] { new JValue (connection), new JValue (file), new JValue (native_persistedData) };
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_triggerSendingForTesting_Ljava_net_HttpURLConnection_Ljava_io_File_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "triggerSendingForTesting", "(Ljava/net/HttpURLConnection;Ljava/io/File;Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_persistedData);
+			}
 		}
 
 		/// <summary>

@@ -184,6 +184,18 @@ namespace HockeyApp.Objects {
 				} finally {
 				}
 			}
+			[Register ("setAppCrashDate", "(Ljava/util/Date;)V", "GetSetAppCrashDate_Ljava_util_Date_Handler")]
+			set {
+				if (id_setAppCrashDate_Ljava_util_Date_ == IntPtr.Zero)
+					id_setAppCrashDate_Ljava_util_Date_ = JNIEnv.GetMethodID (class_ref, "setAppCrashDate", "(Ljava/util/Date;)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setAppCrashDate_Ljava_util_Date_, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAppCrashDate", "(Ljava/util/Date;)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -248,6 +260,20 @@ namespace HockeyApp.Objects {
 				} finally {
 				}
 			}
+			[Register ("setAppPackage", "(Ljava/lang/String;)V", "GetSetAppPackage_Ljava_lang_String_Handler")]
+			set {
+				if (id_setAppPackage_Ljava_lang_String_ == IntPtr.Zero)
+					id_setAppPackage_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setAppPackage", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setAppPackage_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAppPackage", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate GetGetAppPackageHandler ()
@@ -297,6 +323,18 @@ namespace HockeyApp.Objects {
 				} finally {
 				}
 			}
+			[Register ("setAppStartDate", "(Ljava/util/Date;)V", "GetSetAppStartDate_Ljava_util_Date_Handler")]
+			set {
+				if (id_setAppStartDate_Ljava_util_Date_ == IntPtr.Zero)
+					id_setAppStartDate_Ljava_util_Date_ = JNIEnv.GetMethodID (class_ref, "setAppStartDate", "(Ljava/util/Date;)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setAppStartDate_Ljava_util_Date_, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAppStartDate", "(Ljava/util/Date;)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate GetGetAppStartDateHandler ()
@@ -339,6 +377,20 @@ namespace HockeyApp.Objects {
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAppVersionCode", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setAppVersionCode", "(Ljava/lang/String;)V", "GetSetAppVersionCode_Ljava_lang_String_Handler")]
+			set {
+				if (id_setAppVersionCode_Ljava_lang_String_ == IntPtr.Zero)
+					id_setAppVersionCode_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setAppVersionCode", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setAppVersionCode_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAppVersionCode", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -384,6 +436,20 @@ namespace HockeyApp.Objects {
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAppVersionName", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setAppVersionName", "(Ljava/lang/String;)V", "GetSetAppVersionName_Ljava_lang_String_Handler")]
+			set {
+				if (id_setAppVersionName_Ljava_lang_String_ == IntPtr.Zero)
+					id_setAppVersionName_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setAppVersionName", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setAppVersionName_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAppVersionName", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -461,6 +527,20 @@ namespace HockeyApp.Objects {
 				} finally {
 				}
 			}
+			[Register ("setDeviceManufacturer", "(Ljava/lang/String;)V", "GetSetDeviceManufacturer_Ljava_lang_String_Handler")]
+			set {
+				if (id_setDeviceManufacturer_Ljava_lang_String_ == IntPtr.Zero)
+					id_setDeviceManufacturer_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setDeviceManufacturer", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setDeviceManufacturer_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDeviceManufacturer", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate GetGetDeviceManufacturerHandler ()
@@ -506,6 +586,20 @@ namespace HockeyApp.Objects {
 				} finally {
 				}
 			}
+			[Register ("setDeviceModel", "(Ljava/lang/String;)V", "GetSetDeviceModel_Ljava_lang_String_Handler")]
+			set {
+				if (id_setDeviceModel_Ljava_lang_String_ == IntPtr.Zero)
+					id_setDeviceModel_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setDeviceModel", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setDeviceModel_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDeviceModel", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate GetGetDeviceModelHandler ()
@@ -549,6 +643,20 @@ namespace HockeyApp.Objects {
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getFormat", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setFormat", "(Ljava/lang/String;)V", "GetSetFormat_Ljava_lang_String_Handler")]
+			set {
+				if (id_setFormat_Ljava_lang_String_ == IntPtr.Zero)
+					id_setFormat_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setFormat", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setFormat_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setFormat", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -602,6 +710,18 @@ namespace HockeyApp.Objects {
 				} finally {
 				}
 			}
+			[Register ("setIsXamarinException", "(Ljava/lang/Boolean;)V", "GetSetIsXamarinException_Ljava_lang_Boolean_Handler")]
+			set {
+				if (id_setIsXamarinException_Ljava_lang_Boolean_ == IntPtr.Zero)
+					id_setIsXamarinException_Ljava_lang_Boolean_ = JNIEnv.GetMethodID (class_ref, "setIsXamarinException", "(Ljava/lang/Boolean;)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setIsXamarinException_Ljava_lang_Boolean_, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setIsXamarinException", "(Ljava/lang/Boolean;)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate GetGetIsXamarinExceptionHandler ()
@@ -650,6 +770,20 @@ namespace HockeyApp.Objects {
 				} finally {
 				}
 			}
+			[Register ("setOsBuild", "(Ljava/lang/String;)V", "GetSetOsBuild_Ljava_lang_String_Handler")]
+			set {
+				if (id_setOsBuild_Ljava_lang_String_ == IntPtr.Zero)
+					id_setOsBuild_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setOsBuild", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setOsBuild_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setOsBuild", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate GetGetOsBuildHandler ()
@@ -693,6 +827,20 @@ namespace HockeyApp.Objects {
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getOsVersion", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setOsVersion", "(Ljava/lang/String;)V", "GetSetOsVersion_Ljava_lang_String_Handler")]
+			set {
+				if (id_setOsVersion_Ljava_lang_String_ == IntPtr.Zero)
+					id_setOsVersion_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setOsVersion", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setOsVersion_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setOsVersion", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -740,6 +888,20 @@ namespace HockeyApp.Objects {
 				} finally {
 				}
 			}
+			[Register ("setReporterKey", "(Ljava/lang/String;)V", "GetSetReporterKey_Ljava_lang_String_Handler")]
+			set {
+				if (id_setReporterKey_Ljava_lang_String_ == IntPtr.Zero)
+					id_setReporterKey_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setReporterKey", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setReporterKey_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setReporterKey", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate GetGetReporterKeyHandler ()
@@ -785,6 +947,20 @@ namespace HockeyApp.Objects {
 				} finally {
 				}
 			}
+			[Register ("setThreadName", "(Ljava/lang/String;)V", "GetSetThreadName_Ljava_lang_String_Handler")]
+			set {
+				if (id_setThreadName_Ljava_lang_String_ == IntPtr.Zero)
+					id_setThreadName_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setThreadName", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setThreadName_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setThreadName", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate GetGetThreadNameHandler ()
@@ -828,6 +1004,20 @@ namespace HockeyApp.Objects {
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getThrowableStackTrace", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setThrowableStackTrace", "(Ljava/lang/String;)V", "GetSetThrowableStackTrace_Ljava_lang_String_Handler")]
+			set {
+				if (id_setThrowableStackTrace_Ljava_lang_String_ == IntPtr.Zero)
+					id_setThrowableStackTrace_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setThrowableStackTrace", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setThrowableStackTrace_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setThrowableStackTrace", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}

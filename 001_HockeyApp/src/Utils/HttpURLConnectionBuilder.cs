@@ -156,6 +156,25 @@ namespace HockeyApp.Utils
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.SetBasicAuthorization (username, password));
 			return __ret;
 		}
+
+		[Register ("setBasicAuthorization", "(Ljava/lang/String;Ljava/lang/String;)Lnet/hockeyapp/android/utils/HttpURLConnectionBuilder;", "GetSetBasicAuthorization_Ljava_lang_String_Ljava_lang_String_Handler")]
+		public virtual global::HockeyApp.Utils.HttpURLConnectionBuilder SetBasicAuthorization (string username, string password)
+		{
+			if (id_setBasicAuthorization_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_setBasicAuthorization_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setBasicAuthorization", "(Ljava/lang/String;Ljava/lang/String;)Lnet/hockeyapp/android/utils/HttpURLConnectionBuilder;");
+			IntPtr native_username = JNIEnv.NewString (username);
+			IntPtr native_password = JNIEnv.NewString (password);
+			try {
+				JValue [] __args = new JValue [] { new JValue (native_username), new JValue (native_password) };
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::HockeyApp.Utils.HttpURLConnectionBuilder> (JNIEnv.CallObjectMethod (Handle, id_setBasicAuthorization_Ljava_lang_String_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::HockeyApp.Utils.HttpURLConnectionBuilder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setBasicAuthorization", "(Ljava/lang/String;Ljava/lang/String;)Lnet/hockeyapp/android/utils/HttpURLConnectionBuilder;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_username);
+				JNIEnv.DeleteLocalRef (native_password);
+			}
+		}
 #pragma warning restore 0169
 
 		static IntPtr id_setBasicAuthorization_Ljava_lang_String_Ljava_lang_String_;
@@ -181,6 +200,25 @@ namespace HockeyApp.Utils
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.SetHeader (nameValue, value));
 			return __ret;
 		}
+
+		[Register ("setHeader", "(Ljava/lang/String;Ljava/lang/String;)Lnet/hockeyapp/android/utils/HttpURLConnectionBuilder;", "GetSetHeader_Ljava_lang_String_Ljava_lang_String_Handler")]
+		public virtual global::HockeyApp.Utils.HttpURLConnectionBuilder SetHeader (string nameValue, string value)
+		{
+			if (id_setHeader_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_setHeader_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setHeader", "(Ljava/lang/String;Ljava/lang/String;)Lnet/hockeyapp/android/utils/HttpURLConnectionBuilder;");
+			IntPtr native_nameValue = JNIEnv.NewString (nameValue);
+			IntPtr native_value = JNIEnv.NewString (value);
+			try {
+				JValue [] __args = new JValue [] { new JValue (native_nameValue), new JValue (native_value) };
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::HockeyApp.Utils.HttpURLConnectionBuilder> (JNIEnv.CallObjectMethod (Handle, id_setHeader_Ljava_lang_String_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::HockeyApp.Utils.HttpURLConnectionBuilder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setHeader", "(Ljava/lang/String;Ljava/lang/String;)Lnet/hockeyapp/android/utils/HttpURLConnectionBuilder;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_nameValue);
+				JNIEnv.DeleteLocalRef (native_value);
+			}
+		}
 #pragma warning restore 0169
 
 		static IntPtr id_setHeader_Ljava_lang_String_Ljava_lang_String_;
@@ -204,6 +242,23 @@ namespace HockeyApp.Utils
 			string requestBody = JNIEnv.GetString (native_requestBody, JniHandleOwnership.DoNotTransfer);
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.SetRequestBody (requestBody));
 			return __ret;
+		}
+
+		[Register ("setRequestBody", "(Ljava/lang/String;)Lnet/hockeyapp/android/utils/HttpURLConnectionBuilder;", "GetSetRequestBody_Ljava_lang_String_Handler")]
+		public virtual global::HockeyApp.Utils.HttpURLConnectionBuilder SetRequestBody (string requestBody)
+		{
+			if (id_setRequestBody_Ljava_lang_String_ == IntPtr.Zero)
+				id_setRequestBody_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setRequestBody", "(Ljava/lang/String;)Lnet/hockeyapp/android/utils/HttpURLConnectionBuilder;");
+			IntPtr native_requestBody = JNIEnv.NewString (requestBody);
+			try {
+				JValue [] __args = new JValue [] { new JValue (native_requestBody) };
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::HockeyApp.Utils.HttpURLConnectionBuilder> (JNIEnv.CallObjectMethod (Handle, id_setRequestBody_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::HockeyApp.Utils.HttpURLConnectionBuilder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRequestBody", "(Ljava/lang/String;)Lnet/hockeyapp/android/utils/HttpURLConnectionBuilder;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_requestBody);
+			}
 		}
 #pragma warning restore 0169
 
@@ -229,6 +284,23 @@ namespace HockeyApp.Utils
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.SetRequestMethod (requestMethod));
 			return __ret;
 		}
+
+		[Register ("setRequestMethod", "(Ljava/lang/String;)Lnet/hockeyapp/android/utils/HttpURLConnectionBuilder;", "GetSetRequestMethod_Ljava_lang_String_Handler")]
+		public virtual global::HockeyApp.Utils.HttpURLConnectionBuilder SetRequestMethod (string requestMethod)
+		{
+			if (id_setRequestMethod_Ljava_lang_String_ == IntPtr.Zero)
+				id_setRequestMethod_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setRequestMethod", "(Ljava/lang/String;)Lnet/hockeyapp/android/utils/HttpURLConnectionBuilder;");
+			IntPtr native_requestMethod = JNIEnv.NewString (requestMethod);
+			try {
+				JValue [] __args = new JValue [] { new JValue (native_requestMethod) };
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::HockeyApp.Utils.HttpURLConnectionBuilder> (JNIEnv.CallObjectMethod (Handle, id_setRequestMethod_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::HockeyApp.Utils.HttpURLConnectionBuilder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRequestMethod", "(Ljava/lang/String;)Lnet/hockeyapp/android/utils/HttpURLConnectionBuilder;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_requestMethod);
+			}
+		}
 #pragma warning restore 0169
 
 		static IntPtr id_setRequestMethod_Ljava_lang_String_;
@@ -249,6 +321,21 @@ namespace HockeyApp.Utils
 		{
 			global::HockeyApp.Utils.HttpURLConnectionBuilder __this = global::Java.Lang.Object.GetObject<global::HockeyApp.Utils.HttpURLConnectionBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.ToLocalJniHandle (__this.SetTimeout (timeout));
+		}
+
+		[Register ("setTimeout", "(I)Lnet/hockeyapp/android/utils/HttpURLConnectionBuilder;", "GetSetTimeout_IHandler")]
+		public virtual global::HockeyApp.Utils.HttpURLConnectionBuilder SetTimeout (int timeout)
+		{
+			if (id_setTimeout_I == IntPtr.Zero)
+				id_setTimeout_I = JNIEnv.GetMethodID (class_ref, "setTimeout", "(I)Lnet/hockeyapp/android/utils/HttpURLConnectionBuilder;");
+			try {
+				JValue [] __args = new JValue [] { new JValue (timeout) };
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::HockeyApp.Utils.HttpURLConnectionBuilder> (JNIEnv.CallObjectMethod (Handle, id_setTimeout_I, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::HockeyApp.Utils.HttpURLConnectionBuilder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTimeout", "(I)Lnet/hockeyapp/android/utils/HttpURLConnectionBuilder;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
 		}
 #pragma warning restore 0169
 
@@ -273,6 +360,23 @@ namespace HockeyApp.Utils
 			IDictionary<string, string> fields = global::Android.Runtime.JavaDictionary<string, string>.FromJniHandle (native_fields, JniHandleOwnership.DoNotTransfer);
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.WriteFormFields (fields));
 			return __ret;
+		}
+
+		[Register ("writeFormFields", "(Ljava/util/Map;)Lnet/hockeyapp/android/utils/HttpURLConnectionBuilder;", "GetWriteFormFields_Ljava_util_Map_Handler")]
+		public virtual global::HockeyApp.Utils.HttpURLConnectionBuilder WriteFormFields (IDictionary<string, string> fields)
+		{
+			if (id_writeFormFields_Ljava_util_Map_ == IntPtr.Zero)
+				id_writeFormFields_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "writeFormFields", "(Ljava/util/Map;)Lnet/hockeyapp/android/utils/HttpURLConnectionBuilder;");
+			IntPtr native_fields = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (fields);
+			try {
+				JValue [] __args = new JValue [] { new JValue (native_fields) };
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::HockeyApp.Utils.HttpURLConnectionBuilder> (JNIEnv.CallObjectMethod (Handle, id_writeFormFields_Ljava_util_Map_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::HockeyApp.Utils.HttpURLConnectionBuilder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "writeFormFields", "(Ljava/util/Map;)Lnet/hockeyapp/android/utils/HttpURLConnectionBuilder;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_fields);
+			}
 		}
 #pragma warning restore 0169
 
@@ -301,6 +405,25 @@ namespace HockeyApp.Utils
 			global::System.Collections.Generic.IList<global::Android.Net.Uri> attachmentUris = global::Android.Runtime.JavaList<global::Android.Net.Uri>.FromJniHandle (native_attachmentUris, JniHandleOwnership.DoNotTransfer);
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.WriteMultipartData (fields, context, attachmentUris));
 			return __ret;
+		}
+
+		[Register ("writeMultipartData", "(Ljava/util/Map;Landroid/content/Context;Ljava/util/List;)Lnet/hockeyapp/android/utils/HttpURLConnectionBuilder;", "GetWriteMultipartData_Ljava_util_Map_Landroid_content_Context_Ljava_util_List_Handler")]
+		public virtual global::HockeyApp.Utils.HttpURLConnectionBuilder WriteMultipartData (IDictionary<string, string> fields, global::Android.Content.Context context, global::System.Collections.Generic.IList<global::Android.Net.Uri> attachmentUris)
+		{
+			if (id_writeMultipartData_Ljava_util_Map_Landroid_content_Context_Ljava_util_List_ == IntPtr.Zero)
+				id_writeMultipartData_Ljava_util_Map_Landroid_content_Context_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "writeMultipartData", "(Ljava/util/Map;Landroid/content/Context;Ljava/util/List;)Lnet/hockeyapp/android/utils/HttpURLConnectionBuilder;");
+			IntPtr native_fields = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (fields);
+			IntPtr native_attachmentUris = global::Android.Runtime.JavaList<global::Android.Net.Uri>.ToLocalJniHandle (attachmentUris);
+			try {
+				JValue [] __args = new JValue [] { new JValue (native_fields), new JValue (context), new JValue (native_attachmentUris) };
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::HockeyApp.Utils.HttpURLConnectionBuilder> (JNIEnv.CallObjectMethod (Handle, id_writeMultipartData_Ljava_util_Map_Landroid_content_Context_Ljava_util_List_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::HockeyApp.Utils.HttpURLConnectionBuilder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "writeMultipartData", "(Ljava/util/Map;Landroid/content/Context;Ljava/util/List;)Lnet/hockeyapp/android/utils/HttpURLConnectionBuilder;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_fields);
+				JNIEnv.DeleteLocalRef (native_attachmentUris);
+			}
 		}
 #pragma warning restore 0169
 

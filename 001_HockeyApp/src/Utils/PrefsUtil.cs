@@ -88,6 +88,21 @@ namespace HockeyApp.Utils
 			IntPtr __ret = JNIEnv.NewString (__this.GetFeedbackTokenFromPrefs (context));
 			return __ret;
 		}
+
+		[Register ("getFeedbackTokenFromPrefs", "(Landroid/content/Context;)Ljava/lang/String;", "GetGetFeedbackTokenFromPrefs_Landroid_content_Context_Handler")]
+		public virtual string GetFeedbackTokenFromPrefs (global::Android.Content.Context context)
+		{
+			if (id_getFeedbackTokenFromPrefs_Landroid_content_Context_ == IntPtr.Zero)
+				id_getFeedbackTokenFromPrefs_Landroid_content_Context_ = JNIEnv.GetMethodID (class_ref, "getFeedbackTokenFromPrefs", "(Landroid/content/Context;)Ljava/lang/String;");
+			try {
+				JValue [] __args = new JValue [] { new JValue (context) };
+				if (GetType () == ThresholdType)
+					return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getFeedbackTokenFromPrefs_Landroid_content_Context_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getFeedbackTokenFromPrefs", "(Landroid/content/Context;)Ljava/lang/String;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 #pragma warning restore 0169
 
 		static IntPtr id_getFeedbackTokenFromPrefs_Landroid_content_Context_;
@@ -111,6 +126,21 @@ namespace HockeyApp.Utils
 			global::Android.Content.Context context = global::Java.Lang.Object.GetObject<global::Android.Content.Context> (native_context, JniHandleOwnership.DoNotTransfer);
 			IntPtr __ret = JNIEnv.NewString (__this.GetNameEmailFromPrefs (context));
 			return __ret;
+		}
+
+		[Register ("getNameEmailFromPrefs", "(Landroid/content/Context;)Ljava/lang/String;", "GetGetNameEmailFromPrefs_Landroid_content_Context_Handler")]
+		public virtual string GetNameEmailFromPrefs (global::Android.Content.Context context)
+		{
+			if (id_getNameEmailFromPrefs_Landroid_content_Context_ == IntPtr.Zero)
+				id_getNameEmailFromPrefs_Landroid_content_Context_ = JNIEnv.GetMethodID (class_ref, "getNameEmailFromPrefs", "(Landroid/content/Context;)Ljava/lang/String;");
+			try {
+				JValue [] __args = new JValue [] { new JValue (context) };
+				if (GetType () == ThresholdType)
+					return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getNameEmailFromPrefs_Landroid_content_Context_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getNameEmailFromPrefs", "(Landroid/content/Context;)Ljava/lang/String;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
 		}
 #pragma warning restore 0169
 
@@ -140,6 +170,23 @@ namespace HockeyApp.Utils
 			string token = JNIEnv.GetString (native_token, JniHandleOwnership.DoNotTransfer);
 			__this.SaveFeedbackTokenToPrefs (context, token);
 		}
+
+		[Register ("saveFeedbackTokenToPrefs", "(Landroid/content/Context;Ljava/lang/String;)V", "GetSaveFeedbackTokenToPrefs_Landroid_content_Context_Ljava_lang_String_Handler")]
+		public virtual void SaveFeedbackTokenToPrefs (global::Android.Content.Context context, string token)
+		{
+			if (id_saveFeedbackTokenToPrefs_Landroid_content_Context_Ljava_lang_String_ == IntPtr.Zero)
+				id_saveFeedbackTokenToPrefs_Landroid_content_Context_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "saveFeedbackTokenToPrefs", "(Landroid/content/Context;Ljava/lang/String;)V");
+			IntPtr native_token = JNIEnv.NewString (token);
+			try {
+				JValue [] __args = new JValue [] { new JValue (context), new JValue (native_token) };
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_saveFeedbackTokenToPrefs_Landroid_content_Context_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "saveFeedbackTokenToPrefs", "(Landroid/content/Context;Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_token);
+			}
+		}
 #pragma warning restore 0169
 
 		static IntPtr id_saveFeedbackTokenToPrefs_Landroid_content_Context_Ljava_lang_String_;
@@ -165,6 +212,27 @@ namespace HockeyApp.Utils
 			string email = JNIEnv.GetString (native_email, JniHandleOwnership.DoNotTransfer);
 			string subject = JNIEnv.GetString (native_subject, JniHandleOwnership.DoNotTransfer);
 			__this.SaveNameEmailSubjectToPrefs (context, nameValue, email, subject);
+		}
+
+		[Register ("saveNameEmailSubjectToPrefs", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V", "GetSaveNameEmailSubjectToPrefs_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Handler")]
+		public virtual void SaveNameEmailSubjectToPrefs (global::Android.Content.Context context, string nameValue, string email, string subject)
+		{
+			if (id_saveNameEmailSubjectToPrefs_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_saveNameEmailSubjectToPrefs_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "saveNameEmailSubjectToPrefs", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_nameValue = JNIEnv.NewString (nameValue);
+			IntPtr native_email = JNIEnv.NewString (email);
+			IntPtr native_subject = JNIEnv.NewString (subject);
+			try {
+				JValue [] __args = new JValue [] { new JValue (context), new JValue (native_nameValue), new JValue (native_email), new JValue (native_subject) };
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_saveNameEmailSubjectToPrefs_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "saveNameEmailSubjectToPrefs", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_nameValue);
+				JNIEnv.DeleteLocalRef (native_email);
+				JNIEnv.DeleteLocalRef (native_subject);
+			}
 		}
 #pragma warning restore 0169
 

@@ -182,6 +182,20 @@ namespace HockeyApp.Metrics.Model
 				} finally {
 				}
 			}
+			[Register ("setId", "(Ljava/lang/String;)V", "GetSetId_Ljava_lang_String_Handler")]
+			set {
+				if (id_setId_Ljava_lang_String_ == IntPtr.Zero)
+					id_setId_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setId", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setId_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setId", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		/// <summary>
@@ -254,6 +268,20 @@ namespace HockeyApp.Metrics.Model
 				} finally {
 				}
 			}
+			[Register ("setIp", "(Ljava/lang/String;)V", "GetSetIp_Ljava_lang_String_Handler")]
+			set {
+				if (id_setIp_Ljava_lang_String_ == IntPtr.Zero)
+					id_setIp_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setIp", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setIp_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setIp", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		/// <summary>
@@ -323,6 +351,20 @@ namespace HockeyApp.Metrics.Model
 				} finally {
 				}
 			}
+			[Register ("setLanguage", "(Ljava/lang/String;)V", "GetSetLanguage_Ljava_lang_String_Handler")]
+			set {
+				if (id_setLanguage_Ljava_lang_String_ == IntPtr.Zero)
+					id_setLanguage_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setLanguage", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setLanguage_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLanguage", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		/// <summary>
@@ -388,6 +430,20 @@ namespace HockeyApp.Metrics.Model
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getLocale", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setLocale", "(Ljava/lang/String;)V", "GetSetLocale_Ljava_lang_String_Handler")]
+			set {
+				if (id_setLocale_Ljava_lang_String_ == IntPtr.Zero)
+					id_setLocale_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setLocale", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setLocale_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLocale", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -458,6 +514,20 @@ namespace HockeyApp.Metrics.Model
 				} finally {
 				}
 			}
+			[Register ("setMachineName", "(Ljava/lang/String;)V", "GetSetMachineName_Ljava_lang_String_Handler")]
+			set {
+				if (id_setMachineName_Ljava_lang_String_ == IntPtr.Zero)
+					id_setMachineName_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setMachineName", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setMachineName_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMachineName", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		/// <summary>
@@ -524,6 +594,20 @@ namespace HockeyApp.Metrics.Model
 				} finally {
 				}
 			}
+			[Register ("setModel", "(Ljava/lang/String;)V", "GetSetModel_Ljava_lang_String_Handler")]
+			set {
+				if (id_setModel_Ljava_lang_String_ == IntPtr.Zero)
+					id_setModel_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setModel", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setModel_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setModel", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		/// <summary>
@@ -587,6 +671,20 @@ namespace HockeyApp.Metrics.Model
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getNetwork", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setNetwork", "(Ljava/lang/String;)V", "GetSetNetwork_Ljava_lang_String_Handler")]
+			set {
+				if (id_setNetwork_Ljava_lang_String_ == IntPtr.Zero)
+					id_setNetwork_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setNetwork", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setNetwork_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setNetwork", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -655,6 +753,20 @@ namespace HockeyApp.Metrics.Model
 				} finally {
 				}
 			}
+			[Register ("setNetworkName", "(Ljava/lang/String;)V", "GetSetNetworkName_Ljava_lang_String_Handler")]
+			set {
+				if (id_setNetworkName_Ljava_lang_String_ == IntPtr.Zero)
+					id_setNetworkName_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setNetworkName", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setNetworkName_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setNetworkName", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		/// <summary>
@@ -718,6 +830,20 @@ namespace HockeyApp.Metrics.Model
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getOemName", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setOemName", "(Ljava/lang/String;)V", "GetSetOemName_Ljava_lang_String_Handler")]
+			set {
+				if (id_setOemName_Ljava_lang_String_ == IntPtr.Zero)
+					id_setOemName_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setOemName", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setOemName_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setOemName", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -784,6 +910,20 @@ namespace HockeyApp.Metrics.Model
 				} finally {
 				}
 			}
+			[Register ("setOs", "(Ljava/lang/String;)V", "GetSetOs_Ljava_lang_String_Handler")]
+			set {
+				if (id_setOs_Ljava_lang_String_ == IntPtr.Zero)
+					id_setOs_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setOs", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setOs_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setOs", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		/// <summary>
@@ -848,6 +988,20 @@ namespace HockeyApp.Metrics.Model
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getOsVersion", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setOsVersion", "(Ljava/lang/String;)V", "GetSetOsVersion_Ljava_lang_String_Handler")]
+			set {
+				if (id_setOsVersion_Ljava_lang_String_ == IntPtr.Zero)
+					id_setOsVersion_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setOsVersion", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setOsVersion_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setOsVersion", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -917,6 +1071,20 @@ namespace HockeyApp.Metrics.Model
 				} finally {
 				}
 			}
+			[Register ("setRoleInstance", "(Ljava/lang/String;)V", "GetSetRoleInstance_Ljava_lang_String_Handler")]
+			set {
+				if (id_setRoleInstance_Ljava_lang_String_ == IntPtr.Zero)
+					id_setRoleInstance_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setRoleInstance", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setRoleInstance_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRoleInstance", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		/// <summary>
@@ -982,6 +1150,20 @@ namespace HockeyApp.Metrics.Model
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getRoleName", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setRoleName", "(Ljava/lang/String;)V", "GetSetRoleName_Ljava_lang_String_Handler")]
+			set {
+				if (id_setRoleName_Ljava_lang_String_ == IntPtr.Zero)
+					id_setRoleName_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setRoleName", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setRoleName_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRoleName", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -1052,6 +1234,20 @@ namespace HockeyApp.Metrics.Model
 				} finally {
 				}
 			}
+			[Register ("setScreenResolution", "(Ljava/lang/String;)V", "GetSetScreenResolution_Ljava_lang_String_Handler")]
+			set {
+				if (id_setScreenResolution_Ljava_lang_String_ == IntPtr.Zero)
+					id_setScreenResolution_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setScreenResolution", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setScreenResolution_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setScreenResolution", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		/// <summary>
@@ -1119,6 +1315,20 @@ namespace HockeyApp.Metrics.Model
 				} finally {
 				}
 			}
+			[Register ("setType", "(Ljava/lang/String;)V", "GetSetType_Ljava_lang_String_Handler")]
+			set {
+				if (id_setType_Ljava_lang_String_ == IntPtr.Zero)
+					id_setType_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setType", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setType_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setType", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		/// <summary>
@@ -1184,6 +1394,20 @@ namespace HockeyApp.Metrics.Model
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getVmName", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setVmName", "(Ljava/lang/String;)V", "GetSetVmName_Ljava_lang_String_Handler")]
+			set {
+				if (id_setVmName_Ljava_lang_String_ == IntPtr.Zero)
+					id_setVmName_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setVmName", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setVmName_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setVmName", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -1271,6 +1495,23 @@ namespace HockeyApp.Metrics.Model
 			__this.AddToHashMap (map);
 		}
 
+		[Register ("addToHashMap", "(Ljava/util/Map;)V", "GetAddToHashMap_Ljava_util_Map_Handler")]
+		protected virtual void AddToHashMap (global::System.Collections.Generic.IDictionary<string, string> map)
+		{
+			if (id_addToHashMap_Ljava_util_Map_ == IntPtr.Zero)
+				id_addToHashMap_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "addToHashMap", "(Ljava/util/Map;)V");
+			IntPtr native_map = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (map);
+			try {
+				JValue [] __args = new JValue [] { new JValue (native_map) };
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_addToHashMap_Ljava_util_Map_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addToHashMap", "(Ljava/util/Map;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_map);
+			}
+		}
+
 		/// <summary>
 		/// Method ID and callback delegate for serialize, which receives a java.io.Writer and
 		/// returns void.
@@ -1300,6 +1541,21 @@ namespace HockeyApp.Metrics.Model
 			// owned by the Java caller. Output goes to the caller's writer through this wrapper.
 			global::Java.IO.Writer writer = global::Java.Lang.Object.GetObject<global::Java.IO.Writer> (native_writer, JniHandleOwnership.DoNotTransfer);
 			__this.Serialize (writer);
+		}
+
+		[Register ("serialize", "(Ljava/io/Writer;)V", "GetSerialize_Ljava_io_Writer_Handler")]
+		public virtual void Serialize (global::Java.IO.Writer writer)
+		{
+			if (id_serialize_Ljava_io_Writer_ == IntPtr.Zero)
+				id_serialize_Ljava_io_Writer_ = JNIEnv.GetMethodID (class_ref, "serialize", "(Ljava/io/Writer;)V");
+			try {
+				JValue [] __args = new JValue [] { new JValue (writer) };
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_serialize_Ljava_io_Writer_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "serialize", "(Ljava/io/Writer;)V"), __args);
+			} finally {
+			}
 		}
 
 		/// <summary>
@@ -1334,6 +1590,21 @@ namespace HockeyApp.Metrics.Model
 			// the Java caller receives as the method's return value.
 			IntPtr __ret = JNIEnv.NewString (__this.SerializeContent (writer));
 			return __ret;
+		}
+
+		[Register ("serializeContent", "(Ljava/io/Writer;)Ljava/lang/String;", "GetSerializeContent_Ljava_io_Writer_Handler")]
+		protected virtual string SerializeContent (global::Java.IO.Writer writer)
+		{
+			if (id_serializeContent_Ljava_io_Writer_ == IntPtr.Zero)
+				id_serializeContent_Ljava_io_Writer_ = JNIEnv.GetMethodID (class_ref, "serializeContent", "(Ljava/io/Writer;)Ljava/lang/String;");
+			try {
+				JValue [] __args = new JValue [] { new JValue (writer) };
+				if (GetType () == ThresholdType)
+					return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_serializeContent_Ljava_io_Writer_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "serializeContent", "(Ljava/io/Writer;)Ljava/lang/String;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
 		}
 
 	}

@@ -185,6 +185,20 @@ namespace HockeyApp.Metrics.Model
 				} finally {
 				}
 			}
+			[Register ("setAppId", "(Ljava/lang/String;)V", "GetSetAppId_Ljava_lang_String_Handler")]
+			set {
+				if (id_setAppId_Ljava_lang_String_ == IntPtr.Zero)
+					id_setAppId_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setAppId", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setAppId_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAppId", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		/// <summary>
@@ -251,6 +265,20 @@ namespace HockeyApp.Metrics.Model
 				} finally {
 				}
 			}
+			[Register ("setAppVer", "(Ljava/lang/String;)V", "GetSetAppVer_Ljava_lang_String_Handler")]
+			set {
+				if (id_setAppVer_Ljava_lang_String_ == IntPtr.Zero)
+					id_setAppVer_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setAppVer", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setAppVer_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAppVer", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		/// <summary>
@@ -311,6 +339,20 @@ namespace HockeyApp.Metrics.Model
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getCV", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setCV", "(Ljava/lang/String;)V", "GetSetCV_Ljava_lang_String_Handler")]
+			set {
+				if (id_setCV_Ljava_lang_String_ == IntPtr.Zero)
+					id_setCV_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setCV", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setCV_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCV", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -383,6 +425,18 @@ namespace HockeyApp.Metrics.Model
 				} finally {
 				}
 			}
+			[Register ("setData", "(Lnet/hockeyapp/android/metrics/model/Base;)V", "GetSetData_Lnet_hockeyapp_android_metrics_model_Base_Handler")]
+			set {
+				if (id_setData_Lnet_hockeyapp_android_metrics_model_Base_ == IntPtr.Zero)
+					id_setData_Lnet_hockeyapp_android_metrics_model_Base_ = JNIEnv.GetMethodID (class_ref, "setData", "(Lnet/hockeyapp/android/metrics/model/Base;)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setData_Lnet_hockeyapp_android_metrics_model_Base_, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setData", "(Lnet/hockeyapp/android/metrics/model/Base;)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -441,6 +495,20 @@ namespace HockeyApp.Metrics.Model
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getEpoch", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setEpoch", "(Ljava/lang/String;)V", "GetSetEpoch_Ljava_lang_String_Handler")]
+			set {
+				if (id_setEpoch_Ljava_lang_String_ == IntPtr.Zero)
+					id_setEpoch_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setEpoch", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setEpoch_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setEpoch", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -511,6 +579,20 @@ namespace HockeyApp.Metrics.Model
 				} finally {
 				}
 			}
+			[Register ("setExt", "(Ljava/util/Map;)V", "GetSetExt_Ljava_util_Map_Handler")]
+			set {
+				if (id_setExt_Ljava_util_Map_ == IntPtr.Zero)
+					id_setExt_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "setExt", "(Ljava/util/Map;)V");
+				IntPtr native_value = global::Android.Runtime.JavaDictionary<string, global::HockeyApp.Metrics.Model.Extension>.ToLocalJniHandle (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setExt_Ljava_util_Map_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setExt", "(Ljava/util/Map;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		/// <summary>
@@ -575,6 +657,18 @@ namespace HockeyApp.Metrics.Model
 				} finally {
 				}
 			}
+			[Register ("setFlags", "(J)V", "GetSetFlags_JHandler")]
+			set {
+				if (id_setFlags_J == IntPtr.Zero)
+					id_setFlags_J = JNIEnv.GetMethodID (class_ref, "setFlags", "(J)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setFlags_J, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setFlags", "(J)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -633,6 +727,20 @@ namespace HockeyApp.Metrics.Model
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getIKey", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setIKey", "(Ljava/lang/String;)V", "GetSetIKey_Ljava_lang_String_Handler")]
+			set {
+				if (id_setIKey_Ljava_lang_String_ == IntPtr.Zero)
+					id_setIKey_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setIKey", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setIKey_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setIKey", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -696,6 +804,20 @@ namespace HockeyApp.Metrics.Model
 				} finally {
 				}
 			}
+			[Register ("setName", "(Ljava/lang/String;)V", "GetSetName_Ljava_lang_String_Handler")]
+			set {
+				if (id_setName_Ljava_lang_String_ == IntPtr.Zero)
+					id_setName_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setName", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setName_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setName", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		/// <summary>
@@ -753,6 +875,20 @@ namespace HockeyApp.Metrics.Model
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getOs", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setOs", "(Ljava/lang/String;)V", "GetSetOs_Ljava_lang_String_Handler")]
+			set {
+				if (id_setOs_Ljava_lang_String_ == IntPtr.Zero)
+					id_setOs_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setOs", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setOs_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setOs", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -813,6 +949,20 @@ namespace HockeyApp.Metrics.Model
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getOsVer", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setOsVer", "(Ljava/lang/String;)V", "GetSetOsVer_Ljava_lang_String_Handler")]
+			set {
+				if (id_setOsVer_Ljava_lang_String_ == IntPtr.Zero)
+					id_setOsVer_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setOsVer", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setOsVer_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setOsVer", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -878,6 +1028,18 @@ namespace HockeyApp.Metrics.Model
 				} finally {
 				}
 			}
+			[Register ("setSampleRate", "(I)V", "GetSetSampleRate_IHandler")]
+			set {
+				if (id_setSampleRate_I == IntPtr.Zero)
+					id_setSampleRate_I = JNIEnv.GetMethodID (class_ref, "setSampleRate", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setSampleRate_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSampleRate", "(I)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -934,6 +1096,18 @@ namespace HockeyApp.Metrics.Model
 						return JNIEnv.CallLongMethod (Handle, id_getSeqNum);
 					else
 						return JNIEnv.CallNonvirtualLongMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSeqNum", "()J"));
+				} finally {
+				}
+			}
+			[Register ("setSeqNum", "(J)V", "GetSetSeqNum_JHandler")]
+			set {
+				if (id_setSeqNum_J == IntPtr.Zero)
+					id_setSeqNum_J = JNIEnv.GetMethodID (class_ref, "setSeqNum", "(J)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setSeqNum_J, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSeqNum", "(J)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -1002,6 +1176,20 @@ namespace HockeyApp.Metrics.Model
 				} finally {
 				}
 			}
+			[Register ("setTags", "(Ljava/util/Map;)V", "GetSetTags_Ljava_util_Map_Handler")]
+			set {
+				if (id_setTags_Ljava_util_Map_ == IntPtr.Zero)
+					id_setTags_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "setTags", "(Ljava/util/Map;)V");
+				IntPtr native_value = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setTags_Ljava_util_Map_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTags", "(Ljava/util/Map;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		/// <summary>
@@ -1062,6 +1250,20 @@ namespace HockeyApp.Metrics.Model
 				} finally {
 				}
 			}
+			[Register ("setTime", "(Ljava/lang/String;)V", "GetSetTime_Ljava_lang_String_Handler")]
+			set {
+				if (id_setTime_Ljava_lang_String_ == IntPtr.Zero)
+					id_setTime_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setTime", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setTime_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTime", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		/// <summary>
@@ -1118,6 +1320,18 @@ namespace HockeyApp.Metrics.Model
 						return JNIEnv.CallIntMethod (Handle, id_getVer);
 					else
 						return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getVer", "()I"));
+				} finally {
+				}
+			}
+			[Register ("setVer", "(I)V", "GetSetVer_IHandler")]
+			set {
+				if (id_setVer_I == IntPtr.Zero)
+					id_setVer_I = JNIEnv.GetMethodID (class_ref, "setVer", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setVer_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setVer", "(I)V"), new JValue (value));
 				} finally {
 				}
 			}

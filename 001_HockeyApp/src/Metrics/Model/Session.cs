@@ -120,6 +120,20 @@ namespace HockeyApp.Metrics.Model
 				} finally {
 				}
 			}
+			[Register ("setId", "(Ljava/lang/String;)V", "GetSetId_Ljava_lang_String_Handler")]
+			set {
+				if (id_setId_Ljava_lang_String_ == IntPtr.Zero)
+					id_setId_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setId", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setId_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setId", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate cb_getIsFirst;
@@ -174,6 +188,20 @@ namespace HockeyApp.Metrics.Model
 				} finally {
 				}
 			}
+			[Register ("setIsFirst", "(Ljava/lang/String;)V", "GetSetIsFirst_Ljava_lang_String_Handler")]
+			set {
+				if (id_setIsFirst_Ljava_lang_String_ == IntPtr.Zero)
+					id_setIsFirst_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setIsFirst", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setIsFirst_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setIsFirst", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate cb_getIsNew;
@@ -223,6 +251,20 @@ namespace HockeyApp.Metrics.Model
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getIsNew", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setIsNew", "(Ljava/lang/String;)V", "GetSetIsNew_Ljava_lang_String_Handler")]
+			set {
+				if (id_setIsNew_Ljava_lang_String_ == IntPtr.Zero)
+					id_setIsNew_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setIsNew", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setIsNew_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setIsNew", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -280,6 +322,23 @@ namespace HockeyApp.Metrics.Model
 			global::System.Collections.Generic.IDictionary<string, string> map = global::Android.Runtime.JavaDictionary<string, string>.FromJniHandle (native_map, JniHandleOwnership.DoNotTransfer);
 			__this.AddToHashMap (map);
 		}
+
+		[Register ("addToHashMap", "(Ljava/util/Map;)V", "GetAddToHashMap_Ljava_util_Map_Handler")]
+		protected virtual void AddToHashMap (global::System.Collections.Generic.IDictionary<string, string> map)
+		{
+			if (id_addToHashMap_Ljava_util_Map_ == IntPtr.Zero)
+				id_addToHashMap_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "addToHashMap", "(Ljava/util/Map;)V");
+			IntPtr native_map = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (map);
+			try {
+				JValue [] __args = new JValue [] { new JValue (native_map) };
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_addToHashMap_Ljava_util_Map_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addToHashMap", "(Ljava/util/Map;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_map);
+			}
+		}
 		#pragma warning restore 0169
 
 		/// <summary>
@@ -303,6 +362,21 @@ namespace HockeyApp.Metrics.Model
 			global::Java.IO.Writer writer = global::Java.Lang.Object.GetObject<global::Java.IO.Writer> (native_writer, JniHandleOwnership.DoNotTransfer);
 			__this.Serialize (writer);
 		}
+
+		[Register ("serialize", "(Ljava/io/Writer;)V", "GetSerialize_Ljava_io_Writer_Handler")]
+		public virtual void Serialize (global::Java.IO.Writer writer)
+		{
+			if (id_serialize_Ljava_io_Writer_ == IntPtr.Zero)
+				id_serialize_Ljava_io_Writer_ = JNIEnv.GetMethodID (class_ref, "serialize", "(Ljava/io/Writer;)V");
+			try {
+				JValue [] __args = new JValue [] { new JValue (writer) };
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_serialize_Ljava_io_Writer_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "serialize", "(Ljava/io/Writer;)V"), __args);
+			} finally {
+			}
+		}
 		#pragma warning restore 0169
 
 		static Delegate cb_serializeContent_Ljava_io_Writer_;
@@ -321,6 +395,21 @@ namespace HockeyApp.Metrics.Model
 			// The managed result becomes a new Java string; a null result gives a null reference.
 			IntPtr __ret = JNIEnv.NewString (__this.SerializeContent (writer));
 			return __ret;
+		}
+
+		[Register ("serializeContent", "(Ljava/io/Writer;)Ljava/lang/String;", "GetSerializeContent_Ljava_io_Writer_Handler")]
+		protected virtual string SerializeContent (global::Java.IO.Writer writer)
+		{
+			if (id_serializeContent_Ljava_io_Writer_ == IntPtr.Zero)
+				id_serializeContent_Ljava_io_Writer_ = JNIEnv.GetMethodID (class_ref, "serializeContent", "(Ljava/io/Writer;)Ljava/lang/String;");
+			try {
+				JValue [] __args = new JValue [] { new JValue (writer) };
+				if (GetType () == ThresholdType)
+					return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_serializeContent_Ljava_io_Writer_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "serializeContent", "(Ljava/io/Writer;)Ljava/lang/String;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
 		}
 		#pragma warning restore 0169
 

@@ -205,6 +205,20 @@ namespace HockeyApp.Metrics.Model
 				} finally {
 				}
 			}
+			[Register ("setProperties", "(Ljava/util/Map;)V", "GetSetProperties_Ljava_util_Map_Handler")]
+			set {
+				if (id_setProperties_Ljava_util_Map_ == IntPtr.Zero)
+					id_setProperties_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "setProperties", "(Ljava/util/Map;)V");
+				IntPtr native_value = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setProperties_Ljava_util_Map_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setProperties", "(Ljava/util/Map;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate cb_getState;
@@ -252,6 +266,18 @@ namespace HockeyApp.Metrics.Model
 						return global::Java.Lang.Object.GetObject<global::HockeyApp.Metrics.Model.SessionState> (JNIEnv.CallObjectMethod  (Handle, id_getState), JniHandleOwnership.TransferLocalRef);
 					else
 						return global::Java.Lang.Object.GetObject<global::HockeyApp.Metrics.Model.SessionState> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getState", "()Lnet/hockeyapp/android/metrics/model/SessionState;")), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+			[Register ("setState", "(Lnet/hockeyapp/android/metrics/model/SessionState;)V", "GetSetState_Lnet_hockeyapp_android_metrics_model_SessionState_Handler")]
+			set {
+				if (id_setState_Lnet_hockeyapp_android_metrics_model_SessionState_ == IntPtr.Zero)
+					id_setState_Lnet_hockeyapp_android_metrics_model_SessionState_ = JNIEnv.GetMethodID (class_ref, "setState", "(Lnet/hockeyapp/android/metrics/model/SessionState;)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setState_Lnet_hockeyapp_android_metrics_model_SessionState_, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setState", "(Lnet/hockeyapp/android/metrics/model/SessionState;)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -343,6 +369,21 @@ namespace HockeyApp.Metrics.Model
 			// A Java int maps directly onto a C# int, so the value is passed through without
 			// conversion.
 			__this.SetVer (value);
+		}
+
+		[Register ("setVer", "(I)V", "GetSetVer_IHandler")]
+		public virtual void SetVer (int value)
+		{
+			if (id_setVer_I == IntPtr.Zero)
+				id_setVer_I = JNIEnv.GetMethodID (class_ref, "setVer", "(I)V");
+			try {
+				JValue [] __args = new JValue [] { new JValue (value) };
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setVer_I, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setVer", "(I)V"), __args);
+			} finally {
+			}
 		}
 #pragma warning restore 0169
 	}

@@ -125,6 +125,17 @@ namespace HockeyApp.Metrics.Model
 				} finally {
 				}
 			}
+			[global::Android.Runtime.Register ("setProperties", "(Ljava/util/Map;)V", "GetSetProperties_Ljava_util_Map_Handler")]
+			set {
+				if (id_setProperties_Ljava_util_Map_ == IntPtr.Zero)
+					id_setProperties_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "setProperties", "(Ljava/util/Map;)V");
+				IntPtr native_value = JavaDictionary<string, string>.ToLocalJniHandle (value);
+				try {
+					JNIEnv.CallVoidMethod (Handle, id_setProperties_Ljava_util_Map_, new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 	}
