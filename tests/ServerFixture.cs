@@ -16,19 +16,21 @@ namespace Tests
 	public class ServerFixture : IDisposable
 	{
 		public readonly Process server;
+		public readonly string url, root;
 		readonly StringBuilder output = new StringBuilder();
 
 		public ServerFixture()
 		{
 			var bin = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd('/'));
-			var root = bin;
-			while (!File.Exists(Path.Combine(root.FullName, "TeltaLix.sln"))) root = root.Parent;
-			string dll = Path.Combine(root.FullName, "stubs", "server", "bin", bin.Parent.Name, bin.Name, "Server.dll");
+			var dir = bin;
+			while (!File.Exists(Path.Combine(dir.FullName, "TeltaLix.sln"))) dir = dir.Parent;
+			root = dir.FullName;
+			string dll = Path.Combine(root, "stubs", "server", "bin", bin.Parent.Name, bin.Name, "Server.dll");
 			var listener = new TcpListener(IPAddress.Loopback, 0);
 			listener.Start();
 			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
 			listener.Stop();
-			string url = "http://127.0.0.1:" + port + "/";
+			url = "http://127.0.0.1:" + port + "/";
 			var ready = new TaskCompletionSource<bool>();
 			server = new Process { StartInfo = new ProcessStartInfo("dotnet", "\"" + dll + "\" --urls " + url) { RedirectStandardOutput = true, UseShellExecute = false } };
 			server.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); if (e.Data != null && e.Data.Contains("listening")) ready.TrySetResult(true); };

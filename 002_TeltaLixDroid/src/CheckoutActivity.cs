@@ -17,6 +17,7 @@ using Android.Graphics;
 using System.Globalization;
 using Android.Support.V4.Content;
 using Android.Runtime;
+using AlertDialog = Android.App.AlertDialog;
 
 namespace TeltaLix.Droid
 {
@@ -104,7 +105,7 @@ namespace TeltaLix.Droid
             couponRemoveButton.Text = "Remove";
 
             string setting = Localise.GetString(I18N.Delivery_time) + " : ";
-            if(Localise.currLocale == ApiParam.GetDescriptionFromEnumValue(LOCALE.EN)) {
+            if(Localise.currLocale == ApiParam.GetDescriptionFromEnumValue(LOCALE.en)) {
                 setting += DateTime.Parse(postArrival.post_arrival, CultureInfo.InvariantCulture)
                     .ToString("MMMM dd", CultureInfo.CreateSpecificCulture("en-US"));
             } else {
@@ -339,7 +340,7 @@ namespace TeltaLix.Droid
             DBUserAutoLogin userForAutoLogin = LocalDataStore.GetInstance().GetUserForLogin();
 
             CustomerDetail signInDetails = new CustomerDetail();
-            signInDetails.Add(ApiParam.GetDescriptionFromEnumValue(ApiParam.CUSTOMER.NAME), userForAutoLogin.user);
+            signInDetails.Add(ApiParam.GetDescriptionFromEnumValue(ApiParam.CUSTOMER.EMAILORPHONE), userForAutoLogin.user);
             signInDetails.Add(ApiParam.GetDescriptionFromEnumValue(ApiParam.CUSTOMER.PASSWORD), userForAutoLogin.password);
             signInDetails.Add(ApiParam.GetDescriptionFromEnumValue(ApiParam.CUSTOMER.DID), UIHelper.DeviceIdentifier);
 

@@ -8,7 +8,7 @@ using Android.Text.Style;
 using Android.Views;
 using Android.Widget;
 using JalsaTia;
-using JalsaTia.ConnectManager;
+using static JalsaTia.ConnectManager;
 using Square.Picasso;
 
 namespace TeltaLix.Droid

@@ -118,16 +118,16 @@ namespace TeltaLix.Droid
 				{
 					// Anything other than English switches to English; English switches to
 					// Chinese, so the row toggles between the two.
-					if (Localise.currLocale != ApiParam.GetDescriptionFromEnumValue(LOCALE.EN))
+					if (Localise.currLocale != ApiParam.GetDescriptionFromEnumValue(LOCALE.en))
 					{
 						showLoading();
 						LocalDataStore.GetInstance().SetLocale(new DBLocale()
 						{
-							locale = ApiParam.GetDescriptionFromEnumValue(LOCALE.EN)
+							locale = ApiParam.GetDescriptionFromEnumValue(LOCALE.en)
 						});
 						// The local store and the in-memory locale change before the server call,
 						// so the UI relabels even when the update fails.
-						Localise.currLocale = ApiParam.GetDescriptionFromEnumValue(LOCALE.EN);
+						Localise.currLocale = ApiParam.GetDescriptionFromEnumValue(LOCALE.en);
 
 						CustomerDetail custDetail = new CustomerDetail();
 						custDetail.Add(ApiParam.GetDescriptionFromEnumValue(ApiParam.CUSTOMER.locale), "en");
@@ -138,9 +138,9 @@ namespace TeltaLix.Droid
 						showLoading();
 						LocalDataStore.GetInstance().SetLocale(new DBLocale()
 						{
-							locale = ApiParam.GetDescriptionFromEnumValue(LOCALE.CN)
+							locale = ApiParam.GetDescriptionFromEnumValue(LOCALE.zh_CN)
 						});
-						Localise.currLocale = ApiParam.GetDescriptionFromEnumValue(LOCALE.CN);
+						Localise.currLocale = ApiParam.GetDescriptionFromEnumValue(LOCALE.zh_CN);
 						CustomerDetail custDetail = new CustomerDetail();
 						custDetail.Add(ApiParam.GetDescriptionFromEnumValue(ApiParam.CUSTOMER.locale), "zh-CN");
 						ConnectManager.GetInstance().CustomerUpdater(ConnectionHelper.GetInstance(new Activity()), custDetail, StatusLogCustomerUpdate);
@@ -209,7 +209,7 @@ namespace TeltaLix.Droid
 
 				// UPDATE USER AUTH
 				var user = LocalDataStore.GetInstance().GetUserAuth();
-				if (Localise.currLocale == ApiParam.GetDescriptionFromEnumValue(LOCALE.EN))
+				if (Localise.currLocale == ApiParam.GetDescriptionFromEnumValue(LOCALE.en))
 				{
 					user.locale = "en"; //prevent mixup between DB and Culture Localisation
 				}

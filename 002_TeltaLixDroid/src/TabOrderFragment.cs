@@ -16,12 +16,11 @@ using Android.Views;
 using Android.Webkit;
 using Android.Widget;
 using JalsaTia;
-using JalsaTia.FirebaseManager;
+using static JalsaTia.FirebaseManager;
 using Newtonsoft.Json;
-using System.Json;
 using Android.Net;
-using HockeyApp.Android;
-using HockeyApp.Android.Metrics;
+using HockeyApp;
+using HockeyApp.Metrics;
 
 
 namespace TeltaLix.Droid

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Json;
 
 using Square.Picasso;
 using Android.App;
@@ -21,8 +20,8 @@ using Android.Support.V7.Widget;
 using Android.Support.V4.App;
 
 using JalsaTia;
-using HockeyApp.Android;
-using HockeyApp.Android.Metrics;
+using HockeyApp;
+using HockeyApp.Metrics;
 
 namespace TeltaLix.Droid
 {

@@ -7,5 +7,6 @@ namespace JalsaTia
 	{
 		public int id { get; set; }
 		public string name { get; set; }
+		public LocationImage image { get; set; }
 	}
 }

@@ -16,6 +16,14 @@ namespace Java.Lang
 		public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject { return null; }
 		public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject { return null; }
 		public void Dispose() { }
+
+		// A managed value kept as a Java object (a view's Tag), as Xamarin's conversions box it.
+		object value;
+		public static implicit operator Object(int value) { return new Object { value = value }; }
+		public static implicit operator Object(float value) { return new Object { value = value }; }
+		public static explicit operator int(Object value) { return (int)value.value; }
+		public static explicit operator float(Object value) { return (float)value.value; }
+		public override string ToString() { return value?.ToString() ?? base.ToString(); }
 	}
 
 	public abstract class Enum : Object
@@ -51,6 +59,19 @@ namespace Java.IO
 
 	public class File : Java.Lang.Object
 	{
+		public File(string path) { Path = path; }
+		public File(File parent, string child) : this(System.IO.Path.Combine(parent.Path, child)) { }
+		public string Path { get; }
+		public string AbsolutePath { get { return System.IO.Path.GetFullPath(Path); } }
+		public bool Exists() { return System.IO.File.Exists(Path) || System.IO.Directory.Exists(Path); }
+		public bool Mkdirs() { return System.IO.Directory.CreateDirectory(Path).Exists; }
+		public static File CreateTempFile(string prefix, string suffix, File directory)
+		{
+			System.IO.Directory.CreateDirectory(directory.Path);
+			var file = new File(System.IO.Path.Combine(directory.Path, prefix + Guid.NewGuid().ToString("N") + suffix));
+			System.IO.File.WriteAllBytes(file.Path, new byte[0]);
+			return file;
+		}
 	}
 }
 

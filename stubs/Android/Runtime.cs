@@ -28,6 +28,11 @@ namespace Android.Runtime
 		public bool DoNotGenerateAcw { get; set; }
 	}
 
+	[AttributeUsage(AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
+	public sealed class GeneratedEnumAttribute : Attribute
+	{
+	}
+
 	public struct JValue
 	{
 		public JValue(IntPtr value) { }
