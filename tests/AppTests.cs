@@ -28,6 +28,9 @@ namespace Tests
 				if (file.EndsWith(".xml")) File.WriteAllText(target, File.ReadAllText(file).Replace("http://127.0.0.1:5080/", server.url));
 				else File.Copy(file, target);
 			}
+			// A new app process: nothing chosen yet.
+			TeltaLix.Droid.SelectedDataManager.region = null;
+			JalsaTia.Localise.currLocale = "en";
 			Host.Start(app, Path.Combine(app, "files"));
 			return Host.Screen();
 		}
@@ -61,6 +64,89 @@ namespace Tests
 			Assert.Contains("== SelectDeliveryActivity", delivery);
 			Assert.Contains("#group_location_name \"Central Plaza\"", delivery);
 			Assert.Contains("#time_start \"11:30 - 13:00\"", delivery);
+
+			Assert.Contains("#list_positions", Do("tap group_location_image"));
+			Assert.Contains("#textView_detail \"North gate\"", Host.Screen());
+		}
+
+		[Fact]
+		public void ChosenRegionShowsOnTheOrderTab()
+		{
+			SignIn();
+			Assert.Contains("#txtBubble \"20002 - Harbor\"", Do("tap customer_region"));
+			Assert.Contains("#customer_region \"20002 - Harbor\"", Do("row list_region 1"));
+		}
+
+		[Fact]
+		public void OrderGoesThroughMenuCheckoutCouponAndADeclinedCard()
+		{
+			SignIn();
+			Do("tap text_date_list 1", "tap btnContinue", "row group_location_times 1 1");
+			string menu = Do("button positive");
+			Assert.Contains("== MenuActivity", menu);
+			Assert.Contains("#categoryTextView \"Noodles\"", menu);
+			Assert.Contains("#btn_cart \"Cart (3)\"", Do("tap btn_plus", "tap btn_plus", "tap btn_plus 2"));
+
+			string checkout = Do("tap btn_cart");
+			Assert.Contains("#detail_quantity \"x2\"", checkout);
+			Assert.Contains("$ 23.75\\n$ 3.56\\n-$ 0.00\\n$ 1.42\\n$ 28.73", checkout);
+			Assert.Contains("message: The coupon code is not valid", Do("type coupon_edittext NOPE", "tap coupon_apply_button"));
+			string applied = Do("button positive", "type coupon_edittext WELCOME10", "tap coupon_apply_button");
+			Assert.Contains("-$ 2.38\\n$ 1.42\\n$ 26.35", applied);
+			Assert.Contains("-$ 0.00", Do("tap coupon_remove_button"));
+
+			Assert.Contains("== SelectCardActivity", Do("tap btncontinue"));
+			Assert.Contains("#txtname \"Visa **** 4242  12/2030\"", Do("type card_name Dana Seed", "type card_number 4242424242424242", "type card_month 12", "type card_year 2030", "type card_cvc 123", "type card_zip 10001", "tap btn_add_card"));
+			Assert.Contains("message: The card was declined", Do("row list_cards 0"));
+		}
+
+		[Fact]
+		public void HistoryTabPagesOpensAnOrderAndCancelsIt()
+		{
+			SignIn();
+			string history = Do("tap btn_tab_history");
+			Assert.Contains("#ordernumber \"TL-21\"", history);
+			Assert.DoesNotContain("TL-20\"", history);
+			Assert.Contains("#ordernumber \"TL-20\"", Do("scroll lvlist_orders_history 18"));
+
+			string detail = Do("row lvlist_orders_history 0");
+			Assert.Contains("#order_info \"Invoice : TL-21", detail);
+			Assert.Contains("$ 26.75\\n$ 3.00\\n-$ 0.00\\n$ 2.37\\n$ 32.12", detail);
+			Assert.Contains("#order_status \"Look for order status : paid\"", detail);
+			Assert.Contains("paid -> canceled", Do("tap btn_cancel_order", "button positive"));
+			Assert.DoesNotContain("#btn_cancel_order", Host.Screen());
+		}
+
+		[Fact]
+		public void MoreTabOpensProfileEditPagesCallAndLanguage()
+		{
+			SignIn();
+			Assert.Contains("#txtname \"Jobs\"", Do("tap btn_tab_more"));
+			Assert.Contains("#textview_email \"dana@example.com\"", Do("row settings_list 0"));
+			Assert.Contains("#textview_city \"Springfield\"", Do("tap textviewParent_city", "type edit_value Springfield", "tap btn_save"));
+			Assert.Contains("#imageview_avatar <", Do("tap imageview_avatar", "item 1", "picture " + Path.Combine(server.root, "002_TeltaLixDroid", "Resources", "drawable", "cold.png")));
+			Do("back");
+			Assert.Contains("Privacy Policy: we keep", Do("row settings_list 3"));
+			Do("back");
+			Assert.Contains("#webview <https://example.com/jobs>", Do("row settings_list 4"));
+			Do("back");
+			Assert.Contains("permission asked: android.permission.CALL_PHONE", Do("row settings_list 5"));
+			Assert.Contains("left the app: android.intent.action.CALL tel:", Do("grant"));
+			Assert.Contains("#txtname \"工作机会\"", Do("row settings_list 6"));
+			Assert.Contains("#txtname \"Jobs\"", Do("row settings_list 6"));
+			Assert.Contains("== LoginActivity", Do("tap btn_logout", "button positive"));
+		}
+
+		[Fact]
+		public void CardsAreAddedAndDeletedAndAWrongPasswordIsRefused()
+		{
+			Boot();
+			Assert.Contains("message: ", Do("type login_user dana@example.com", "type login_password wrong!", "tap btn_login"));
+			Do("button positive", "type login_password PASSWORD_PLACEHOLDER", "tap btn_login", "tap btn_tab_more", "row settings_list 1");
+			string cards = Do("type card_name Dana Seed", "type card_number 5555555555554444", "type card_month 1", "type card_year 2031", "type card_cvc 321", "tap btn_add_card");
+			Assert.Contains("#txtname \"MasterCard **** 4444", cards);
+			int row = cards.Split("    row ").Skip(1).TakeWhile(r => !r.Contains("MasterCard")).Count();
+			Assert.DoesNotContain("MasterCard", Do("row list_cards " + row, "button positive"));
 		}
 	}
 }

@@ -272,14 +272,13 @@ namespace Android.App
 	public class AlertDialog : Dialog
 	{
 		readonly Dictionary<int, Button> buttons = new Dictionary<int, Button>();
-		ListView list;
+		EventHandler<DialogClickEventArgs> itemClicked;
 
 		protected AlertDialog(Context context) : base(context) { }
 
 		public string Title { get; private set; }
 		public string Message { get; private set; }
 		public string[] Items { get; private set; }
-		public ListView ListView { get { return list; } }
 
 		public void SetTitle(string title) { Title = title; }
 		public void SetMessage(string message) { Message = message; }
@@ -305,12 +304,14 @@ namespace Android.App
 		internal void SetItems(string[] items, EventHandler<DialogClickEventArgs> handler)
 		{
 			Items = items;
-			list = new ListView(Context);
-			list.ItemClick += (s, e) =>
-			{
-				handler?.Invoke(this, new DialogClickEventArgs(e.Position));
-				Dismiss();
-			};
+			itemClicked = handler;
+		}
+
+		/// <summary>The host taps item N of the dialog's list.</summary>
+		public void TapItem(int which)
+		{
+			itemClicked?.Invoke(this, new DialogClickEventArgs(which));
+			Dismiss();
 		}
 
 		public class Builder : Java.Lang.Object

@@ -4,7 +4,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.Diagnostics;
+using System.Diagnostics.Tracing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -114,32 +114,32 @@ namespace Android.App
 		}
 
 		/// <summary>Counts the HTTP requests in flight, as the device's network activity indicator does.</summary>
-		class Network : IObserver<DiagnosticListener>, IObserver<KeyValuePair<string, object>>
+		class Network : EventListener
 		{
 			internal static int InFlight;
 			internal static DateTime LastEvent;
-			static Network() { DiagnosticListener.AllListeners.Subscribe(new Network()); }
-			public void OnNext(DiagnosticListener listener)
+			internal static readonly Network Instance = new Network();
+
+			protected override void OnEventSourceCreated(EventSource source)
 			{
-				if (listener.Name == "HttpHandlerDiagnosticListener")
+				if (source.Name == "System.Net.Http")
 				{
-					listener.Subscribe(this, name => name.StartsWith("System.Net.Http.HttpRequestOut"));
+					EnableEvents(source, EventLevel.Informational);
 				}
 			}
-			public void OnNext(KeyValuePair<string, object> e)
+
+			protected override void OnEventWritten(EventWrittenEventArgs e)
 			{
 				LastEvent = DateTime.UtcNow;
-				if (e.Key.EndsWith(".Start"))
+				if (e.EventName == "RequestStart")
 				{
 					Interlocked.Increment(ref InFlight);
 				}
-				else if (e.Key.EndsWith(".Stop"))
+				else if (e.EventName == "RequestStop")
 				{
 					Interlocked.Decrement(ref InFlight);
 				}
 			}
-			public void OnCompleted() { }
-			public void OnError(Exception error) { }
 		}
 
 		internal static bool OnUiThread { get { return Thread.CurrentThread == uiThread; } }

@@ -106,8 +106,8 @@ namespace Android.Views
 		readonly List<View> children = new List<View>();
 		public ViewGroup(Context context) : base(context) { }
 		protected ViewGroup(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-		public int ChildCount { get { return children.Count; } }
-		public View GetChildAt(int index) { return index >= 0 && index < children.Count ? children[index] : null; }
+		public virtual int ChildCount { get { return children.Count; } }
+		public virtual View GetChildAt(int index) { return index >= 0 && index < children.Count ? children[index] : null; }
 		public virtual void AddView(View child)
 		{
 			child.Parent?.RemoveView(child);
@@ -392,14 +392,23 @@ namespace Android.Widget
 			return base.FindViewById<T>(id) ?? rows.Where(r => r != null).Select(r => r.FindViewById<T>(id)).FirstOrDefault(v => v != null);
 		}
 
+		/// <summary>A list's children are its rows on the screen.</summary>
+		public override int ChildCount { get { return LastVisiblePosition - FirstVisiblePosition + 1; } }
+		public override View GetChildAt(int index) { return rows.ElementAtOrDefault(FirstVisiblePosition + index); }
+
 		public void SetSelection(int position) { ScrollTo(position); }
 		public void SmoothScrollToPositionFromTop(int position, int offset, int duration) { ScrollTo(position); }
 
-		/// <summary>The host scrolls the list so that the given row is the first one on the screen.</summary>
+		/// <summary>The host scrolls the list row by row until the given row is the first one on the screen.</summary>
 		public void ScrollTo(int position)
 		{
-			FirstVisiblePosition = Math.Max(0, Math.Min(position, rows.Count - 1));
-			Scroll?.Invoke(this, new ScrollEventArgs(FirstVisiblePosition, Math.Min(8, rows.Count - FirstVisiblePosition), rows.Count));
+			int target = Math.Max(0, Math.Min(position, rows.Count - 1));
+			do
+			{
+				FirstVisiblePosition += Math.Sign(target - FirstVisiblePosition);
+				Scroll?.Invoke(this, new ScrollEventArgs(FirstVisiblePosition, LastVisiblePosition - FirstVisiblePosition + 1, rows.Count));
+			}
+			while (FirstVisiblePosition != target);
 		}
 
 		/// <summary>The host taps row N.</summary>

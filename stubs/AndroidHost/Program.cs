@@ -16,7 +16,7 @@ namespace AndroidHost
 {
 	public static class Program
 	{
-		const string Help = "commands: screen | tap ID [N] | type ID TEXT | row ID N | scroll ID N | up | button positive|negative|neutral | item N | grant | deny | back | picture PATH | quit";
+		const string Help = "commands: screen | tap ID [N] | type ID TEXT | row ID N [K] | scroll ID N | up | button positive|negative|neutral | item N | grant | deny | back | picture PATH | quit";
 
 		public static int Main(string[] args)
 		{
@@ -79,8 +79,9 @@ namespace AndroidHost
 					((TextView)Find(parts[1])).Text = parts.Length > 2 ? parts[2] : "";
 					break;
 				case "row":
-					int position = int.Parse(parts[2]);
-					View list = Find(parts[1]);
+					string[] numbers = parts[2].Split(' ', StringSplitOptions.RemoveEmptyEntries);
+					int position = int.Parse(numbers[0]);
+					View list = Find(parts[1], numbers.Length > 1 ? int.Parse(numbers[1]) : 0);
 					if (list is AbsListView rows)
 					{
 						rows.TapRow(position);
@@ -101,7 +102,7 @@ namespace AndroidHost
 					DeviceHost.Dialogs.OfType<AlertDialog>().Last().GetButton((int)which).PerformClick();
 					break;
 				case "item":
-					DeviceHost.Dialogs.OfType<AlertDialog>().Last().ListView.TapRow(int.Parse(parts[1]));
+					DeviceHost.Dialogs.OfType<AlertDialog>().Last().TapItem(int.Parse(parts[1]));
 					break;
 				case "grant":
 				case "deny":
@@ -120,7 +121,7 @@ namespace AndroidHost
 			return null;
 		}
 
-		/// <summary>The shown view with that id name (the Nth, where several share it) in the newest dialog, else in the top activity.</summary>
+		/// <summary>The shown view with that id name (the Nth, where several share it; rows of lists count) in the newest dialog, else in the top activity.</summary>
 		static View Find(string idName, int nth = 0)
 		{
 			var roots = DeviceHost.Dialogs.AsEnumerable().Reverse().Select(d => d.ContentView).Append(DeviceHost.Top.ContentView);
@@ -142,7 +143,7 @@ namespace AndroidHost
 
 		static IEnumerable<View> Children(View view)
 		{
-			var group = view as ViewGroup;
+			var group = view is AbsListView ? null : view as ViewGroup;
 			for (int i = 0; group != null && i < group.ChildCount; i++)
 			{
 				yield return group.GetChildAt(i);
@@ -239,7 +240,7 @@ namespace AndroidHost
 			{
 				text.AppendLine(new string(' ', depth * 2) + line);
 			}
-			var group = view as ViewGroup;
+			var group = view is AbsListView ? null : view as ViewGroup;
 			for (int i = 0; group != null && i < group.ChildCount; i++)
 			{
 				Print(group.GetChildAt(i), plainGroup ? depth : depth + 1, text);

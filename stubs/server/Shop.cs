@@ -18,7 +18,7 @@ namespace Server
 	public class Change { public int id; public string from, to; public DateTime at; }
 	public class Order
 	{
-		public int id, customer_id, location_id, shift_id;
+		public int id, customer_id, location_id, shift_id, days_from_today;
 		public DateTime arrival, departure, created, updated;
 		public string zip_code, coupon_code, status;
 		public decimal tax_percentage, service_charge;
@@ -37,6 +37,7 @@ namespace Server
 		public List<Stock> stocks;
 		public List<Coupon> coupons;
 		public List<Customer> customers;
+		public List<Order> orders;
 	}
 
 	/// <summary>A delivery: one shift on its date.</summary>
@@ -60,6 +61,16 @@ namespace Server
 		{
 			seed = JsonSerializer.Deserialize<Seed>(File.ReadAllText(seedPath), Json);
 			customers = seed.customers;
+			// Orders of the seeded customers: on their shift's times, days_from_today from now, placed the day before.
+			foreach (var o in seed.orders)
+			{
+				var shift = seed.shifts.First(s => s.id == o.shift_id);
+				DateTime day = DateTime.Today.AddDays(o.days_from_today);
+				o.arrival = day + TimeSpan.Parse(shift.post_arrival, CultureInfo.InvariantCulture);
+				o.departure = day + TimeSpan.Parse(shift.post_departure, CultureInfo.InvariantCulture);
+				o.created = o.updated = o.arrival.AddDays(-1);
+				orders.Add(o);
+			}
 		}
 
 		public int NewId() => ++nextId;
