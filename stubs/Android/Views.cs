@@ -406,7 +406,7 @@ namespace Android.Widget
 			do
 			{
 				FirstVisiblePosition += Math.Sign(target - FirstVisiblePosition);
-				Scroll?.Invoke(this, new ScrollEventArgs(FirstVisiblePosition, LastVisiblePosition - FirstVisiblePosition + 1, rows.Count));
+				Scroll?.Invoke(this, new ScrollEventArgs(FirstVisiblePosition, ChildCount, rows.Count));
 			}
 			while (FirstVisiblePosition != target);
 		}
