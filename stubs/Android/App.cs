@@ -244,7 +244,6 @@ namespace Android.App
 
 		public Context Context { get; }
 		public View ContentView { get; internal set; }
-		internal EventHandler cancelled;
 
 		public void SetCancelable(bool flag) { }
 		public void SetCanceledOnTouchOutside(bool cancel) { }
@@ -261,12 +260,6 @@ namespace Android.App
 
 		public void Hide() { DeviceHost.Dialogs.Remove(this); }
 		public void Dismiss() { DeviceHost.Dialogs.Remove(this); }
-
-		internal void Cancel()
-		{
-			Dismiss();
-			cancelled?.Invoke(this, EventArgs.Empty);
-		}
 	}
 
 	public class AlertDialog : Dialog

@@ -348,7 +348,7 @@ namespace Android.App
 			}
 			if (Dialogs.Count > 0)
 			{
-				Dialogs[Dialogs.Count - 1].Cancel();
+				Dialogs[Dialogs.Count - 1].Dismiss();
 				return;
 			}
 			var top = Top;
