@@ -115,7 +115,6 @@ namespace TeltaLix.Droid
 			public const int coupon_remove_relative = 0x7f05001e;
 			public const int coupon_success_text = 0x7f05001f;
 			public const int customer_region = 0x7f050020;
-			public const int date_list = 0x7f050021;
 			public const int dayOfLabel = 0x7f050022;
 			public const int delibery_time_items = 0x7f050023;
 			public const int delivery_not_available = 0x7f050024;
@@ -223,7 +222,6 @@ namespace TeltaLix.Droid
 			public const int accent = 0x7f070000;
 			public const int primary = 0x7f070001;
 			public const int primary_dark = 0x7f070002;
-			public const int white = 0x7f070003;
 		}
 		public partial class Style
 		{

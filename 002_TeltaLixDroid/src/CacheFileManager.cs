@@ -6,7 +6,7 @@ namespace TeltaLix.Droid
     public class CacheFileManager
     {
         static CacheFileManager instance;
-        public string downloadPath;
+        string downloadPath;
 
         public static CacheFileManager GetInstance()
         {

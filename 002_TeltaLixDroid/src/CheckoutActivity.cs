@@ -38,10 +38,9 @@ namespace TeltaLix.Droid
 		private TextView last_tips;
         decimal discountAmount;
         /// <summary>
-        /// Starts at 0.08, but StatusLogItemOverride sets it to 0.15 before any service charge can
-        /// be computed.
+        /// The chosen tip: 0.15 (tips_15) until another tip is picked.
         /// </summary>
-        decimal pescent_total = 0.08M;
+        decimal pescent_total = 0.15M;
         bool flag_need_next_go;
         Dialog loading;
         private RelativeLayout couponApplyRelative;
@@ -131,9 +130,7 @@ namespace TeltaLix.Droid
             TextView tips_30 = FindViewById<TextView>(Resource.Id.tips_30);
             btnContinue.Text = Localise.GetString(I18N.Continue);
 
-			// last_tips starts at tips_08 even though tips_15 is coloured as selected, so the
-			// first SelectTips call greys tips_08 and leaves tips_15 orange as well.
-			last_tips = tips_08;
+			last_tips = tips_15;
 			tips_15.SetTextColor(Color.Rgb(198, 114, 37));
 
 			tips_08.Tag = 0.08f;
@@ -455,11 +452,6 @@ namespace TeltaLix.Droid
                             // A null entry is appended to the order items before the adapter is
                             // built, so the list has one more row than the server returned.
                             itemoverride.order_items.Add(null);
-                            // Each successful item-override response resets the percentage to
-                            // 0.15, which matches tips_15 being highlighted at start. A tip picked
-                            // before this response arrives is overwritten, while last_tips still
-                            // points at tips_08.
-                            pescent_total = 0.15m;
                             HistoryDetailAdapter adapter = new HistoryDetailAdapter(this, itemoverride, itemoverride.discount_amount);
                             adapter.selected_percent = pescent_total;
 

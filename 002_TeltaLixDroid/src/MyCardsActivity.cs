@@ -123,20 +123,12 @@ namespace TeltaLix.Droid
 
         void StatusLogCardCreate(bool flag, string message, DBCard card)
         {
-            RunOnUiThread(() =>
-            {
-                if (flag)
-                {
-                    ConnectManager.GetInstance().GetAllCardsOfUser(ConnectionHelper.GetInstance(this), StatusLogCards);
-                }
-                else
-                {
-                    loading.Hide();
-                    ShowAlertMessage(message);
-                }
-            });
+            StatusLogCardDelete(flag, message);
         }
 
+        /// <summary>
+        /// After a card is created or deleted: the list is read again, or the error shown.
+        /// </summary>
         void StatusLogCardDelete(bool flag, string message)
         {
             RunOnUiThread(() =>

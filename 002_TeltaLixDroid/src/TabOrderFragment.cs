@@ -125,7 +125,7 @@ namespace TeltaLix.Droid
 						// Count is always at least zero here, and the else branch already
 						// guarantees at least one item, so the first date is always preselected.
 						if (list_date_server.Count >= 0) {
-							last_text_view = containerDate.GetChildAt (0).FindViewById<TextView>(Resource.Id.date_list);
+							last_text_view = containerDate.GetChildAt (0).FindViewById<TextView>(Resource.Id.text_date_list);
 							// The tag holds the index into list_date_from_server. ItemSelectDate
 							// casts it back to int.
 							last_text_view.Tag = 0;
