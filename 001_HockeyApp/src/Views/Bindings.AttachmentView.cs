@@ -469,18 +469,21 @@ namespace HockeyApp.Views
 			view.SetImage(bitmap, orientation);
 		}
 
-		[Register ("setImage", "(Landroid/graphics/Bitmap;I)V", "GetSetImage_Landroid_graphics_Bitmap_IHandler")]
-		public virtual void SetImage (Bitmap bitmap, int orientation)
+		[global::Android.Runtime.Register("setImage", "(Landroid/graphics/Bitmap;I)V", "GetSetImage_Landroid_graphics_Bitmap_IHandler")]
+		public virtual void SetImage(Bitmap bitmap, int orientation)
 		{
 			if (id_setImage_Landroid_graphics_Bitmap_I == IntPtr.Zero)
-				id_setImage_Landroid_graphics_Bitmap_I = JNIEnv.GetMethodID (class_ref, "setImage", "(Landroid/graphics/Bitmap;I)V");
-			try {
-				JValue [] __args = new JValue [] { new JValue (bitmap), new JValue (orientation) };
-				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod (Handle, id_setImage_Landroid_graphics_Bitmap_I, __args);
+				id_setImage_Landroid_graphics_Bitmap_I = JNIEnv.GetMethodID(class_ref, "setImage", "(Landroid/graphics/Bitmap;I)V");
+			try
+			{
+				JValue[] __args = new JValue[] { new JValue(bitmap), new JValue(orientation) };
+				if (GetType() == ThresholdType)
+					JNIEnv.CallVoidMethod(Handle, id_setImage_Landroid_graphics_Bitmap_I, __args);
 				else
-					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setImage", "(Landroid/graphics/Bitmap;I)V"), __args);
-			} finally {
+					JNIEnv.CallNonvirtualVoidMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "setImage", "(Landroid/graphics/Bitmap;I)V"), __args);
+			}
+			finally
+			{
 			}
 		}
 

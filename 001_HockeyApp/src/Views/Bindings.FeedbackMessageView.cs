@@ -71,18 +71,21 @@ namespace HockeyApp.Views
 			view.SetFeedbackMessage(feedbackMessage);
 		}
 
-		[Register ("setFeedbackMessage", "(Lnet/hockeyapp/android/objects/FeedbackMessage;)V", "GetSetFeedbackMessage_Lnet_hockeyapp_android_objects_FeedbackMessage_Handler")]
-		public virtual void SetFeedbackMessage (HockeyApp.Objects.FeedbackMessage feedbackMessage)
+		[global::Android.Runtime.Register("setFeedbackMessage", "(Lnet/hockeyapp/android/objects/FeedbackMessage;)V", "GetSetFeedbackMessage_Lnet_hockeyapp_android_objects_FeedbackMessage_Handler")]
+		public virtual void SetFeedbackMessage(HockeyApp.Objects.FeedbackMessage feedbackMessage)
 		{
 			if (id_setFeedbackMessage_Lnet_hockeyapp_android_objects_FeedbackMessage_ == IntPtr.Zero)
-				id_setFeedbackMessage_Lnet_hockeyapp_android_objects_FeedbackMessage_ = JNIEnv.GetMethodID (class_ref, "setFeedbackMessage", "(Lnet/hockeyapp/android/objects/FeedbackMessage;)V");
-			try {
-				JValue [] __args = new JValue [] { new JValue (feedbackMessage) };
-				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod (Handle, id_setFeedbackMessage_Lnet_hockeyapp_android_objects_FeedbackMessage_, __args);
+				id_setFeedbackMessage_Lnet_hockeyapp_android_objects_FeedbackMessage_ = JNIEnv.GetMethodID(class_ref, "setFeedbackMessage", "(Lnet/hockeyapp/android/objects/FeedbackMessage;)V");
+			try
+			{
+				JValue[] __args = new JValue[] { new JValue(feedbackMessage) };
+				if (GetType() == ThresholdType)
+					JNIEnv.CallVoidMethod(Handle, id_setFeedbackMessage_Lnet_hockeyapp_android_objects_FeedbackMessage_, __args);
 				else
-					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setFeedbackMessage", "(Lnet/hockeyapp/android/objects/FeedbackMessage;)V"), __args);
-			} finally {
+					JNIEnv.CallNonvirtualVoidMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "setFeedbackMessage", "(Lnet/hockeyapp/android/objects/FeedbackMessage;)V"), __args);
+			}
+			finally
+			{
 			}
 		}
 
@@ -102,18 +105,21 @@ namespace HockeyApp.Views
 			view.SetIndex(index);
 		}
 
-		[Register ("setIndex", "(I)V", "GetSetIndex_IHandler")]
-		public virtual void SetIndex (int index)
+		[global::Android.Runtime.Register("setIndex", "(I)V", "GetSetIndex_IHandler")]
+		public virtual void SetIndex(int index)
 		{
 			if (id_setIndex_I == IntPtr.Zero)
-				id_setIndex_I = JNIEnv.GetMethodID (class_ref, "setIndex", "(I)V");
-			try {
-				JValue [] __args = new JValue [] { new JValue (index) };
-				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod (Handle, id_setIndex_I, __args);
+				id_setIndex_I = JNIEnv.GetMethodID(class_ref, "setIndex", "(I)V");
+			try
+			{
+				JValue[] __args = new JValue[] { new JValue(index) };
+				if (GetType() == ThresholdType)
+					JNIEnv.CallVoidMethod(Handle, id_setIndex_I, __args);
 				else
-					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setIndex", "(I)V"), __args);
-			} finally {
+					JNIEnv.CallNonvirtualVoidMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "setIndex", "(I)V"), __args);
+			}
+			finally
+			{
 			}
 		}
 	}

@@ -393,20 +393,23 @@ namespace HockeyApp.Metrics.Model
             __this.AddToHashMap(map);
         }
 
-        [Register ("addToHashMap", "(Ljava/util/Map;)V", "GetAddToHashMap_Ljava_util_Map_Handler")]
-        protected virtual void AddToHashMap (IDictionary<string, string> map)
+        [Register("addToHashMap", "(Ljava/util/Map;)V", "GetAddToHashMap_Ljava_util_Map_Handler")]
+        protected virtual void AddToHashMap(IDictionary<string, string> map)
         {
             if (id_addToHashMap_Ljava_util_Map_ == IntPtr.Zero)
-                id_addToHashMap_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "addToHashMap", "(Ljava/util/Map;)V");
-            IntPtr native_map = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (map);
-            try {
-                JValue [] __args = new JValue [] { new JValue (native_map) };
-                if (GetType () == ThresholdType)
-                    JNIEnv.CallVoidMethod (Handle, id_addToHashMap_Ljava_util_Map_, __args);
+                id_addToHashMap_Ljava_util_Map_ = JNIEnv.GetMethodID(class_ref, "addToHashMap", "(Ljava/util/Map;)V");
+            IntPtr native_map = JavaDictionary<string, string>.ToLocalJniHandle(map);
+            try
+            {
+                JValue[] __args = new JValue[] { new JValue(native_map) };
+                if (GetType() == ThresholdType)
+                    JNIEnv.CallVoidMethod(Handle, id_addToHashMap_Ljava_util_Map_, __args);
                 else
-                    JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addToHashMap", "(Ljava/util/Map;)V"), __args);
-            } finally {
-                JNIEnv.DeleteLocalRef (native_map);
+                    JNIEnv.CallNonvirtualVoidMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "addToHashMap", "(Ljava/util/Map;)V"), __args);
+            }
+            finally
+            {
+                JNIEnv.DeleteLocalRef(native_map);
             }
         }
 
@@ -427,18 +430,21 @@ namespace HockeyApp.Metrics.Model
             __this.Serialize(writer);
         }
 
-        [Register ("serialize", "(Ljava/io/Writer;)V", "GetSerialize_Ljava_io_Writer_Handler")]
-        public virtual void Serialize (Java.IO.Writer writer)
+        [Register("serialize", "(Ljava/io/Writer;)V", "GetSerialize_Ljava_io_Writer_Handler")]
+        public virtual void Serialize(Java.IO.Writer writer)
         {
             if (id_serialize_Ljava_io_Writer_ == IntPtr.Zero)
-                id_serialize_Ljava_io_Writer_ = JNIEnv.GetMethodID (class_ref, "serialize", "(Ljava/io/Writer;)V");
-            try {
-                JValue [] __args = new JValue [] { new JValue (writer) };
-                if (GetType () == ThresholdType)
-                    JNIEnv.CallVoidMethod (Handle, id_serialize_Ljava_io_Writer_, __args);
+                id_serialize_Ljava_io_Writer_ = JNIEnv.GetMethodID(class_ref, "serialize", "(Ljava/io/Writer;)V");
+            try
+            {
+                JValue[] __args = new JValue[] { new JValue(writer) };
+                if (GetType() == ThresholdType)
+                    JNIEnv.CallVoidMethod(Handle, id_serialize_Ljava_io_Writer_, __args);
                 else
-                    JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "serialize", "(Ljava/io/Writer;)V"), __args);
-            } finally {
+                    JNIEnv.CallNonvirtualVoidMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "serialize", "(Ljava/io/Writer;)V"), __args);
+            }
+            finally
+            {
             }
         }
 
@@ -462,18 +468,21 @@ namespace HockeyApp.Metrics.Model
             return result;
         }
 
-        [Register ("serializeContent", "(Ljava/io/Writer;)Ljava/lang/String;", "GetSerializeContent_Ljava_io_Writer_Handler")]
-        protected virtual string SerializeContent (Java.IO.Writer writer)
+        [Register("serializeContent", "(Ljava/io/Writer;)Ljava/lang/String;", "GetSerializeContent_Ljava_io_Writer_Handler")]
+        protected virtual string SerializeContent(Java.IO.Writer writer)
         {
             if (id_serializeContent_Ljava_io_Writer_ == IntPtr.Zero)
-                id_serializeContent_Ljava_io_Writer_ = JNIEnv.GetMethodID (class_ref, "serializeContent", "(Ljava/io/Writer;)Ljava/lang/String;");
-            try {
-                JValue [] __args = new JValue [] { new JValue (writer) };
-                if (GetType () == ThresholdType)
-                    return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_serializeContent_Ljava_io_Writer_, __args), JniHandleOwnership.TransferLocalRef);
+                id_serializeContent_Ljava_io_Writer_ = JNIEnv.GetMethodID(class_ref, "serializeContent", "(Ljava/io/Writer;)Ljava/lang/String;");
+            try
+            {
+                JValue[] __args = new JValue[] { new JValue(writer) };
+                if (GetType() == ThresholdType)
+                    return JNIEnv.GetString(JNIEnv.CallObjectMethod(Handle, id_serializeContent_Ljava_io_Writer_, __args), JniHandleOwnership.TransferLocalRef);
                 else
-                    return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "serializeContent", "(Ljava/io/Writer;)Ljava/lang/String;"), __args), JniHandleOwnership.TransferLocalRef);
-            } finally {
+                    return JNIEnv.GetString(JNIEnv.CallNonvirtualObjectMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "serializeContent", "(Ljava/io/Writer;)Ljava/lang/String;"), __args), JniHandleOwnership.TransferLocalRef);
+            }
+            finally
+            {
             }
         }
     }
