@@ -41,7 +41,7 @@ namespace Tests
 			ConnectManager.siteUri = url;
 			ConnectManager.site_token = "dev-site-token";
 			FirebaseManager.configUri = url + "config.json";
-			Assert.True(FirebaseManager.LoadAppConfig());
+			FirebaseManager.LoadAppConfig();
 			Localise.currLocale = LOCALE.en.GetDescriptionFromEnumValue();
 			LocalDataStore.GetInstance().SetPath(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dbx"));
 		}

@@ -14,7 +14,6 @@ namespace JalsaTia
 		{
 			[Description("email")] EMAILORPHONE,
 			[Description("email")] email,
-			[Description("name")] NAME,
 			[Description("password")] PASSWORD,
 			[Description("password")] password,
 			[Description("device_id")] DID,

@@ -5,7 +5,6 @@ namespace JalsaTia
 	/// </summary>
 	public class AvailableLocations
 	{
-		public int id { get; set; }
 		public string name { get; set; }
 		public LocationImage image { get; set; }
 	}

@@ -5,7 +5,6 @@ namespace JalsaTia
 	/// </summary>
 	public class AvailablePosition
 	{
-		public int id { get; set; }
 		public string name { get; set; }
 	}
 }

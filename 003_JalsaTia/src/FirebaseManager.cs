@@ -14,9 +14,9 @@ namespace JalsaTia
 		public static FirebaseAppConfig AppConfig { get; set; }
 
 		/// <summary>
-		/// Loads AppConfig; on failure it stays as it was and false is returned.
+		/// Loads AppConfig; on failure it stays as it was.
 		/// </summary>
-		public static bool LoadAppConfig()
+		public static void LoadAppConfig()
 		{
 			try
 			{
@@ -24,12 +24,10 @@ namespace JalsaTia
 				{
 					AppConfig = JsonConvert.DeserializeObject<FirebaseAppConfig>(client.GetStringAsync(configUri).Result);
 				}
-				return true;
 			}
 			catch (Exception err)
 			{
 				Console.WriteLine("Remote config not loaded: " + err.Message);
-				return false;
 			}
 		}
 

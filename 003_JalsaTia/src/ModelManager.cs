@@ -515,7 +515,6 @@ namespace JalsaTia
         {
         }
         public string name { get; set; }
-        public string path { get; set; }
     }
 
     public class DBOneSignalDeviceToken
