@@ -9,7 +9,7 @@ namespace JalsaTia
 	/// </summary>
 	public class FirebaseManager
 	{
-		public static string configUri = Environment.GetEnvironmentVariable("TELTALIX_CONFIG_URL") ?? "http://127.0.0.1:5080/config.json";
+		public static string configUri = string.Empty;
 
 		public static FirebaseAppConfig AppConfig { get; set; }
 

@@ -14,9 +14,10 @@ namespace JalsaTia
 
         public static void Main(string[] args)
         {
-            // Settings: the backend, its site token and the database file; the defaults point at this machine.
+            // Settings: the backend, its site token, the remote config and the database file; the defaults point at this machine.
             ConnectManager.siteUri = Environment.GetEnvironmentVariable("TELTALIX_BACKEND_URL") ?? "http://127.0.0.1:5080/";
             ConnectManager.site_token = Environment.GetEnvironmentVariable("TELTALIX_SITE_TOKEN") ?? "dev-site-token";
+            FirebaseManager.configUri = Environment.GetEnvironmentVariable("TELTALIX_CONFIG_URL") ?? "http://127.0.0.1:5080/config.json";
             LocalDataStore.GetInstance().SetPath(Environment.GetEnvironmentVariable("TELTALIX_DB") ?? "local.dbx");
             FirebaseManager.LoadAppConfig();
 
