@@ -40,13 +40,11 @@ namespace JalsaTia
 		}
 
 		/// <summary>
-		/// The Description of the enum member, or its name when it has none.
+		/// The Description of the enum member; every member passed here has one.
 		/// </summary>
 		public static string GetDescriptionFromEnumValue(this Enum value)
 		{
-			FieldInfo field = value.GetType().GetField(value.ToString());
-			DescriptionAttribute attribute = field == null ? null : field.GetCustomAttribute<DescriptionAttribute>();
-			return attribute == null ? value.ToString() : attribute.Description;
+			return value.GetType().GetField(value.ToString()).GetCustomAttribute<DescriptionAttribute>().Description;
 		}
 	}
 }
