@@ -2,10 +2,10 @@ using System.Collections.Generic;
 
 namespace JalsaTia
 {
-	/// <summary>
-	/// Request parameters by name; ConnectManager sends each pair as a form parameter.
-	/// </summary>
-	public class CustomerDetail : Dictionary<string, string>
-	{
-	}
+    /// <summary>
+    /// Request parameters by name; ConnectManager sends each pair as a form parameter.
+    /// </summary>
+    public class CustomerDetail : Dictionary<string, string>
+    {
+    }
 }

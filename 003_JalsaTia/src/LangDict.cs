@@ -2,10 +2,10 @@ using System.Collections.Generic;
 
 namespace JalsaTia
 {
-	/// <summary>
-	/// A remote-config text, one entry per language code (the LOCALE descriptions).
-	/// </summary>
-	public class LangDict : Dictionary<string, string>
-	{
-	}
+    /// <summary>
+    /// A remote-config text, one entry per language code (the LOCALE descriptions).
+    /// </summary>
+    public class LangDict : Dictionary<string, string>
+    {
+    }
 }

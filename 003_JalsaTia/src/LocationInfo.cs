@@ -1,10 +1,10 @@
 namespace JalsaTia
 {
-	/// <summary>
-	/// Detail of one location.
-	/// </summary>
-	public class LocationInfo
-	{
-		public string name { get; set; }
-	}
+    /// <summary>
+    /// Detail of one location.
+    /// </summary>
+    public class LocationInfo
+    {
+        public string name { get; set; }
+    }
 }
