@@ -58,15 +58,21 @@ bool PhoneOk(string phone) => phone != null && Regex.IsMatch(phone, @"^\+?[0-9]{
 bool EmailOk(string email) => email != null && Regex.IsMatch(email, @"^[^@\s]+@[^@\s]+\.[^@\s]+$");
 string EmailErr(string email, Customer self) => !EmailOk(email) ? "The email is not valid"
 	: shop.customers.Any(c => c != self && string.Equals(c.email, email, StringComparison.OrdinalIgnoreCase)) ? "The email is already registered" : null;
-Dictionary<string, object> View(Customer c) => new()
+// A picture's address on this server (pictures are served at /images/NAME).
+string Url(HttpRequest r, string picture) => picture == null ? null : $"{r.Scheme}://{r.Host}/images/{picture}";
+Dictionary<string, object> View(HttpRequest r, Customer c) => new()
 {
 	["id"] = c.id, ["name"] = c.name, ["email"] = c.email, ["gender"] = c.gender, ["phone"] = c.phone, ["address"] = c.address,
 	["city"] = c.city, ["state"] = c.state, ["zip_code"] = c.zip_code, ["region_id"] = c.region_id, ["country"] = c.country,
-	["account_balance"] = "0.00", ["locale"] = c.locale, ["device_id"] = c.device_id
+	["locale"] = c.locale, ["device_id"] = c.device_id, ["avatar_url_xxl"] = Url(r, c.avatar)
 };
 
 // ---- remote config ----
 app.MapGet("/config.json", () => Results.File(Path.Combine(AppContext.BaseDirectory, "config.json"), "application/json"));
+
+// ---- pictures: the customers' uploaded photos and the products' placeholders ----
+app.MapGet("/images/{name}", (string name) => shop.pictures.TryGetValue(name, out byte[] picture)
+	? Results.File(picture, name.EndsWith(".png") ? "image/png" : "image/jpeg") : Err(404, "Picture not found", "not_found"));
 
 // ---- customers ----
 app.MapGet("/customers/{phone}/check", (HttpRequest r, string phone) =>
@@ -96,7 +102,7 @@ app.MapPost("/customers", async (HttpRequest r) =>
 	var c = new Customer { id = shop.NewId(), phone = phone, name = p["name"], email = email, password = password, locale = Loc(p) };
 	shop.customers.Add(c);
 	shop.pins.Remove(phone);
-	return Ok(View(c));
+	return Ok(View(r, c));
 });
 
 app.MapPost("/customers/authenticate", async (HttpRequest r) =>
@@ -106,7 +112,7 @@ app.MapPost("/customers/authenticate", async (HttpRequest r) =>
 	var c = shop.ByLogin(p.GetValueOrDefault("email") ?? p.GetValueOrDefault("name"));
 	if (c == null || c.password != p.GetValueOrDefault("password")) return Err(401, "The phone, email or password is wrong", "invalid_credentials");
 	c.device_id = p.GetValueOrDefault("device_id") ?? c.device_id;
-	var v = View(c);
+	var v = View(r, c);
 	v["device_token"] = v["authentication_token"] = shop.NewToken(c);
 	return Ok(v);
 });
@@ -131,7 +137,7 @@ app.MapPost("/customers/reset_password", async (HttpRequest r) =>
 	c.password = password;
 	shop.resetCodes.Remove(c.id);
 	foreach (var t in shop.tokens.Where(t => t.Value == c.id).ToList()) shop.tokens.Remove(t.Key);
-	return Ok(View(c));
+	return Ok(View(r, c));
 });
 
 app.MapGet("/customers/logout", (HttpRequest r) => Auth(r, c =>
@@ -147,11 +153,11 @@ app.MapPost("/customers/add_player", async (HttpRequest r) =>
 	{
 		if (string.IsNullOrEmpty(p.GetValueOrDefault("player_id"))) return Err(422, "The player_id is missing");
 		c.player_id = p["player_id"];
-		return Ok(View(c));
+		return Ok(View(r, c));
 	});
 });
 
-app.MapGet("/customers/{id:int}", (HttpRequest r, int id) => Auth(r, c => c.id == id ? Ok(View(c)) : Err(403, "This is another customer", "forbidden")));
+app.MapGet("/customers/{id:int}", (HttpRequest r, int id) => Auth(r, c => c.id == id ? Ok(View(r, c)) : Err(403, "This is another customer", "forbidden")));
 
 string[] editable = { "name", "email", "gender", "address", "city", "state", "zip_code", "country", "locale" };
 app.MapMethods("/customers/update", new[] { "PATCH" }, async (HttpRequest r) =>
@@ -161,9 +167,18 @@ app.MapMethods("/customers/update", new[] { "PATCH" }, async (HttpRequest r) =>
 	{
 		if (p.TryGetValue("email", out string email) && EmailErr(email, c) is string bad) return Err(422, bad);
 		if (p.TryGetValue("name", out string name) && string.IsNullOrWhiteSpace(name)) return Err(422, "The name is missing");
+		if (p.TryGetValue("avatar_base64", out string photo))
+		{
+			byte[] picture;
+			try { picture = Convert.FromBase64String(photo); }
+			catch (FormatException) { return Err(422, "The photo is not valid"); }
+			shop.pictures.Remove(c.avatar ?? "");
+			c.avatar = $"avatar-{c.id}-{shop.NewId()}.jpg";
+			shop.pictures[c.avatar] = picture;
+		}
 		foreach (var k in editable.Where(p.ContainsKey)) typeof(Customer).GetField(k).SetValue(c, p[k]);
 		if (p.ContainsKey("zip_code")) c.region_id = shop.seed.regions.FirstOrDefault(g => g.zip_code == c.zip_code)?.id;
-		return Ok(View(c));
+		return Ok(View(r, c));
 	});
 });
 
@@ -205,8 +220,10 @@ app.MapGet("/locations/{id:int}/positions", (HttpRequest r, int id) => Auth(r, c
 // ---- stocks, menus, products ----
 IResult AtSlot(HttpRequest r, Func<Customer, Slot, IResult> f) => Auth(r, c =>
 	shop.FindSlot(r.Query["location_id"], r.Query["post_arrival"]) is Slot s ? f(c, s) : Err(404, "No delivery at this location and time", "not_found"));
-List<object> StockItems(Customer c, Slot s, string locale, int menu = 0)
+object Images(HttpRequest r, Product p) => p.images.Select(i => new { i.locale, i.image_type, image_url_xxl = Url(r, i.image_url_xxl) }).ToList();
+List<object> StockItems(HttpRequest r, Customer c, Slot s, int menu = 0)
 {
+	string locale = QLoc(r);
 	var mine = shop.orders.FirstOrDefault(o => o.customer_id == c.id && o.status == "pending" && o.location_id == s.location.id && o.arrival == s.at);
 	return shop.seed.stocks.Where(st => st.location_id == s.location.id).Select(st => shop.ProductOf(st.product_id)).Where(p => menu == 0 || p.menu_id == menu).Select(p =>
 	{
@@ -215,21 +232,20 @@ List<object> StockItems(Customer c, Slot s, string locale, int menu = 0)
 		return (object)new
 		{
 			name = Shop.L(p.name, locale), left_quantity = left, product_id = p.id, p.price, p.temperature, flag_red = left <= 0,
-			menus = new[] { new { m.id, name = Shop.L(m.name, locale), locale } }, count = mine?.items.GetValueOrDefault(p.id) ?? 0, images = new object[0]
+			menus = new[] { new { m.id, name = Shop.L(m.name, locale), locale } }, count = mine?.items.GetValueOrDefault(p.id) ?? 0, images = Images(r, p)
 		};
 	}).ToList();
 }
 
-app.MapGet("/stocks", (HttpRequest r) => AtSlot(r, (c, s) => Ok(new { stocks = StockItems(c, s, QLoc(r)), combos = new object[0] })));
+app.MapGet("/stocks", (HttpRequest r) => AtSlot(r, (c, s) => Ok(new { stocks = StockItems(r, c, s) })));
 
 app.MapGet("/stocks/with_menu", (HttpRequest r) => AtSlot(r, (c, s) =>
 {
 	string locale = QLoc(r);
 	return Ok(new
 	{
-		menus = shop.seed.menus.OrderBy(m => m.sequence).Select(m => new { menu_id = m.id, menu_name = Shop.L(m.name, locale), menu_sequence = m.sequence.ToString(), products = StockItems(c, s, locale, m.id) })
-			.Where(m => m.products.Count > 0),
-		combos = new object[0]
+		menus = shop.seed.menus.OrderBy(m => m.sequence).Select(m => new { menu_id = m.id, menu_name = Shop.L(m.name, locale), menu_sequence = m.sequence.ToString(), products = StockItems(r, c, s, m.id) })
+			.Where(m => m.products.Count > 0)
 	});
 }));
 
@@ -243,7 +259,7 @@ app.MapGet("/products/{id:int}/detail", (HttpRequest r, int id) => Auth(r, c =>
 		p.id, name = Shop.L(p.name, locale), description = Shop.L(p.description, locale), p.price, temp_delivery = p.temperature,
 		menu_name = Shop.L(shop.seed.menus.First(m => m.id == p.menu_id).name, locale), tags = Names(p.tags), ingredients = Names(p.ingredients), p.tastes,
 		left_quantity = shop.Slots().Where(s => s.at > DateTime.Now).Sum(s => Math.Max(0, shop.Left(s.location.id, s.at, p.id))),
-		image_translations = new object[0], created_at = shop.StartedAt, updated_at = shop.StartedAt
+		image_translations = Images(r, p)
 	});
 }));
 
@@ -397,7 +413,7 @@ app.MapPost("/orders/{id:int}/authorize_payment", async (HttpRequest r, int id) 
 // ---- cards ----
 object CardView(Card k) => new
 {
-	k.id, k.name, k.title, k.address_zip, address_zip_check = "pass", cvc_check = "pass", k.last4, k.@default,
+	k.id, k.name, k.title, k.address_zip, k.last4, k.@default,
 	k.expiration_month, k.expiration_year, k.brand, k.created_at, updated_at = k.created_at
 };
 bool Luhn(string n) => n.Reverse().Select((ch, i) => (ch - '0') * (i % 2 == 1 ? 2 : 1)).Sum(d => d > 9 ? d - 9 : d) % 10 == 0;

@@ -10,10 +10,11 @@ namespace Server
 	public class Location { public int id, region_id; public string name, address; public double latitude, longitude; public List<Named> positions = new(); }
 	public class Shift { public int id, location_id, days_from_today; public string post_arrival, post_departure; }
 	public class Menu { public int id, sequence; public Dictionary<string, string> name; }
-	public class Product { public int id, menu_id; public decimal price; public string temperature; public Dictionary<string, string> name, description; public List<string> tags = new(), ingredients = new(); public Dictionary<string, int> tastes = new(); }
+	public class Image { public string locale, image_type, image_url_xxl; }
+	public class Product { public int id, menu_id; public decimal price; public string temperature; public Dictionary<string, string> name, description; public List<string> tags = new(), ingredients = new(); public Dictionary<string, int> tastes = new(); public List<Image> images = new(); }
 	public class Stock { public int location_id, product_id, quantity; }
 	public class Coupon { public string code; public decimal percent_off; }
-	public class Customer { public int id; public int? region_id; public string name, email, phone, password, gender, address, city, state, zip_code, country, locale = "en", player_id, device_id; }
+	public class Customer { public int id; public int? region_id; public string name, email, phone, password, gender, address, city, state, zip_code, country, locale = "en", player_id, device_id, avatar; }
 	public class Card { public int id, customer_id, expiration_month, expiration_year; public string name, title, address_zip, last4, brand, created_at; public bool @default; }
 	public class Change { public int id; public string from, to; public DateTime at; }
 	public class Order
@@ -54,6 +55,8 @@ namespace Server
 		public readonly Dictionary<string, int> tokens = new();
 		public readonly Dictionary<string, string> pins = new();
 		public readonly Dictionary<int, string> resetCodes = new();
+		/// <summary>Pictures by name: the customers' uploaded photos, and the products' pictures (whose art is missing: a blank placeholder each).</summary>
+		public readonly Dictionary<string, byte[]> pictures = new();
 		readonly DateTime started = DateTime.Now;
 		int nextId = 1000;
 
@@ -61,23 +64,28 @@ namespace Server
 		{
 			seed = JsonSerializer.Deserialize<Seed>(File.ReadAllText(seedPath), Json);
 			customers = seed.customers;
-			// Orders of the seeded customers: on their shift's times, days_from_today from now, placed the day before.
+			// Orders of the seeded customers: on their shift's times, days_from_today from now, placed before the
+			// server started, a minute apart in the order of their arrival.
 			foreach (var o in seed.orders)
 			{
 				var shift = seed.shifts.First(s => s.id == o.shift_id);
 				DateTime day = DateTime.Today.AddDays(o.days_from_today);
 				o.arrival = day + TimeSpan.Parse(shift.post_arrival, CultureInfo.InvariantCulture);
 				o.departure = day + TimeSpan.Parse(shift.post_departure, CultureInfo.InvariantCulture);
-				o.created = o.updated = o.arrival.AddDays(-1);
 				orders.Add(o);
 			}
+			int before = orders.Count;
+			foreach (var o in orders.OrderBy(o => o.arrival))
+				o.created = o.updated = started.AddMinutes(-before--);
+			byte[] blank = File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(seedPath), "blank.png"));
+			foreach (var image in seed.products.SelectMany(p => p.images))
+				pictures[image.image_url_xxl] = blank;
 		}
 
 		public int NewId() => ++nextId;
 		public static string Code(int digits) => Random.Shared.Next((int)Math.Pow(10, digits)).ToString(new string('0', digits));
 		public static string T(DateTime d) => d.ToString(Time, CultureInfo.InvariantCulture);
 		public static string L(Dictionary<string, string> text, string locale) => text == null ? null : text.TryGetValue(locale ?? "en", out var s) ? s : text.GetValueOrDefault("en");
-		public string StartedAt => T(started);
 
 		public Customer ByPhone(string phone) => customers.FirstOrDefault(c => c.phone == phone);
 		public Customer ByLogin(string login) => string.IsNullOrEmpty(login) ? null : customers.FirstOrDefault(c => c.phone == login || string.Equals(c.email, login, StringComparison.OrdinalIgnoreCase));
@@ -157,10 +165,9 @@ namespace Server
 			d["zip_code"] = o.zip_code;
 			d["cancelation_cutoff_time"] = T(Cutoff(o));
 			d["updated_at"] = T(o.updated);
-			d["marked_as_favorite"] = false;
-			d["delivery"] = new { id = o.shift_id, date = o.arrival.ToString("yyyy-MM-dd"), post_arrival = T(o.arrival), post_departure = T(o.departure), actual_arrival = (string)null };
+			d["delivery"] = new { id = o.shift_id, date = o.arrival.ToString("yyyy-MM-dd"), post_arrival = T(o.arrival), post_departure = T(o.departure) };
 			d["messages"] = new { insufficient_stock = o.items.Where(i => i.Value > Left(o.location_id, o.arrival, i.Key, o.id)).Select(i => i.Key).ToList() };
-			d["order_items"] = o.items.Select((i, n) => new { id = n + 1, product_id = i.Key, quantity = i.Value, price = ProductOf(i.Key).price, total = ProductOf(i.Key).price * i.Value, product_type = "Product", combo_id = (string)null, product_name = L(ProductOf(i.Key).name, locale) }).ToList();
+			d["order_items"] = o.items.Select((i, n) => new { id = n + 1, product_id = i.Key, quantity = i.Value, price = ProductOf(i.Key).price, total = ProductOf(i.Key).price * i.Value, product_name = L(ProductOf(i.Key).name, locale) }).ToList();
 			return d;
 		}
 	}
