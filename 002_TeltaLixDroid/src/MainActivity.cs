@@ -24,7 +24,7 @@ namespace TeltaLix.Droid
     /// <summary>
     /// Locked to portrait, so the activity is not rebuilt on rotation.
     /// </summary>
-    [Activity(Label = "TeltaLix", MainLauncher = true, Theme = "@style/MyTheme", ScreenOrientation = ScreenOrientation.Portrait)]
+    [Activity(Label = "TeltaLix", Theme = "@style/MyTheme", ScreenOrientation = ScreenOrientation.Portrait)]
     public class MainActivity : AppCompatActivity
     {
         /// <summary>

@@ -24,11 +24,6 @@ namespace Android
 
 	public static class Resource
 	{
-		public static class Id
-		{
-			public const int Home = 16908332;
-		}
-
 		public static class Style
 		{
 			public const int ThemeFullScreen = 16973829;
@@ -44,7 +39,6 @@ namespace Android.App
 	{
 		public string Label { get; set; }
 		public string Theme { get; set; }
-		public bool MainLauncher { get; set; }
 		public ScreenOrientation ScreenOrientation { get; set; }
 		public SoftInput WindowSoftInputMode { get; set; }
 	}
@@ -64,10 +58,6 @@ namespace Android.App
 
 	public class Activity : Context
 	{
-		internal Activity caller;
-		internal int requestCode = -1;
-		internal Result resultCode = Result.Canceled;
-		internal Intent resultData;
 		internal bool resumed;
 		FragmentManager fragmentManager;
 
@@ -79,7 +69,6 @@ namespace Android.App
 		public FragmentManager FragmentManager { get { return fragmentManager ?? (fragmentManager = new FragmentManager(this)); } }
 
 		protected internal virtual void OnCreate(Bundle savedInstanceState) { }
-		protected internal virtual void OnStart() { }
 		protected internal virtual void OnResume() { }
 		protected internal virtual void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data) { }
 		public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults) { }
@@ -112,12 +101,6 @@ namespace Android.App
 		public void StartActivityForResult(Intent intent, int requestCode)
 		{
 			DeviceHost.StartForResult(this, intent, requestCode);
-		}
-
-		public void SetResult(Result resultCode, Intent data)
-		{
-			this.resultCode = resultCode;
-			resultData = data;
 		}
 
 		public virtual void Finish()
@@ -159,7 +142,6 @@ namespace Android.App
 
 	public enum DialogFragmentStyle
 	{
-		Normal = 0,
 		NoTitle = 1,
 	}
 
@@ -179,8 +161,6 @@ namespace Android.App
 			Dialog.Show();
 			OnResume();
 		}
-
-		public void Dismiss() { Dialog?.Dismiss(); }
 	}
 
 	public class FragmentManager : Java.Lang.Object
@@ -327,7 +307,6 @@ namespace Android.App
 			}
 			public Builder SetTitle(string title) { steps.Add(d => d.SetTitle(title)); return this; }
 			public Builder SetMessage(string message) { steps.Add(d => d.SetMessage(message)); return this; }
-			public Builder SetCancelable(bool cancelable) { return this; }
 			public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { steps.Add(d => d.Set((int)DialogButtonType.Positive, text, handler)); return this; }
 			public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { steps.Add(d => d.Set((int)DialogButtonType.Negative, text, handler)); return this; }
 			public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) { steps.Add(d => d.Set((int)DialogButtonType.Neutral, text, handler)); return this; }

@@ -36,7 +36,6 @@ namespace Android.Content
 	{
 		public const string ActionCall = "android.intent.action.CALL";
 		public const string ActionGetContent = "android.intent.action.GET_CONTENT";
-		public const string ActionPick = "android.intent.action.PICK";
 
 		readonly Dictionary<string, object> extras = new Dictionary<string, object>();
 
@@ -96,7 +95,6 @@ namespace Android.Content.PM
 
 	public enum ScreenOrientation
 	{
-		Unspecified = -1,
 		Portrait = 1,
 	}
 
@@ -206,7 +204,6 @@ namespace Android.Util
 
 		public float Density { get { return DeviceDensity; } }
 		public int HeightPixels { get { return 1920; } }
-		public int WidthPixels { get { return 1080; } }
 	}
 
 	[Flags]

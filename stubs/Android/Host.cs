@@ -77,7 +77,7 @@ namespace Android.App
 		public static void Start(Type activityType, Intent intent = null)
 		{
 			uiThread = Thread.CurrentThread;
-			Launch(activityType, intent ?? new Intent(), null, -1);
+			Launch(activityType, intent ?? new Intent());
 		}
 
 		/// <summary>
@@ -153,20 +153,14 @@ namespace Android.App
 
 		// ---- activities
 
-		internal static void Launch(Type type, Intent intent, Activity caller, int requestCode)
+		internal static void Launch(Type type, Intent intent)
 		{
 			var activity = (Activity)Activator.CreateInstance(type);
 			activity.Intent = intent;
-			activity.caller = caller;
-			activity.requestCode = requestCode;
 			Activities.Add(activity);
 			Post(() =>
 			{
 				activity.OnCreate(null);
-				if (!activity.IsFinishing)
-				{
-					activity.OnStart();
-				}
 				if (!activity.IsFinishing && Top == activity)
 				{
 					Resume(activity);
@@ -189,10 +183,6 @@ namespace Android.App
 				if (Top != below || below.resumed)
 				{
 					return;
-				}
-				if (activity.caller == below && activity.requestCode >= 0)
-				{
-					below.OnActivityResult(activity.requestCode, activity.resultCode, activity.resultData);
 				}
 				Resume(below);
 			});
@@ -236,14 +226,9 @@ namespace Android.App
 			{
 				PictureRequest = "camera";
 			}
-			else if ((action == Intent.ActionPick || action == Intent.ActionGetContent) && (intent.Type ?? "").StartsWith("image"))
+			else if (action == Intent.ActionGetContent && (intent.Type ?? "").StartsWith("image"))
 			{
 				PictureRequest = "gallery";
-			}
-			else if (intent.Component != null)
-			{
-				Launch(intent.Component, intent, caller, requestCode);
-				return;
 			}
 			else
 			{
@@ -259,7 +244,7 @@ namespace Android.App
 		{
 			if (intent.Component != null)
 			{
-				Launch(intent.Component, intent, context as Activity, -1);
+				Launch(intent.Component, intent);
 			}
 			else
 			{

@@ -23,7 +23,6 @@ namespace Java.Lang
 		public static implicit operator Object(float value) { return new Object { value = value }; }
 		public static explicit operator int(Object value) { return (int)value.value; }
 		public static explicit operator float(Object value) { return (float)value.value; }
-		public override string ToString() { return value?.ToString() ?? base.ToString(); }
 	}
 
 	public abstract class Enum : Object

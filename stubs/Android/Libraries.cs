@@ -58,7 +58,5 @@ namespace ZXing.Mobile
 	}
 }
 
-namespace Android.Gms.Common { internal static class NamespaceMarker { } }
 namespace Android.Gms.Common.Apis { internal static class NamespaceMarker { } }
-namespace Android.Gms.Maps { internal static class NamespaceMarker { } }
 namespace Android.Gms.Maps.Model { internal static class NamespaceMarker { } }

@@ -5,12 +5,7 @@ namespace Java.Security { internal static class NamespaceMarker { } }
 namespace Java.Lang.Reflect { internal static class NamespaceMarker { } }
 namespace Java.Nio.Charset { internal static class NamespaceMarker { } }
 namespace Android.Database { internal static class NamespaceMarker { } }
-namespace Org.Apache.Http { internal static class NamespaceMarker { } }
 namespace Org.Apache.Http.Params { internal static class NamespaceMarker { } }
-namespace Org.Apache.Http.Client { internal static class NamespaceMarker { } }
 namespace Org.Apache.Http.Client.Methods { internal static class NamespaceMarker { } }
 namespace Org.Apache.Http.Protocol { internal static class NamespaceMarker { } }
 namespace Org.Apache.Http.Impl.Client { internal static class NamespaceMarker { } }
-namespace Android.App { internal static class NamespaceMarker { } }
-
-namespace Android.Util { internal static class NamespaceMarker { } }

@@ -9,7 +9,6 @@ namespace Android.Runtime
 	{
 		DoNotTransfer = 0,
 		TransferLocalRef = 1,
-		TransferGlobalRef = 2,
 	}
 
 	public interface IJavaObject : IDisposable
@@ -20,11 +19,8 @@ namespace Android.Runtime
 	[AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor | AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = false)]
 	public sealed class RegisterAttribute : Attribute
 	{
-		public RegisterAttribute(string name) { Name = name; }
-		public RegisterAttribute(string name, string signature, string connector) : this(name) { Signature = signature; Connector = connector; }
-		public string Name { get; }
-		public string Signature { get; set; }
-		public string Connector { get; set; }
+		public RegisterAttribute(string name) { }
+		public RegisterAttribute(string name, string signature, string connector) : this(name) { }
 		public bool DoNotGenerateAcw { get; set; }
 	}
 

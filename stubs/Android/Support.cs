@@ -49,8 +49,7 @@ namespace Android.Support.V7.Widget
 		public string Title { get; set; }
 		public void SetTitleTextColor(int color) { }
 		public void SetTitleTextColor(Android.Graphics.Color color) { }
-		public void SetNavigationIcon(int resId) { NavigationIcon = resId; }
-		internal int NavigationIcon { get; private set; }
+		public void SetNavigationIcon(int resId) { }
 
 		/// <summary>The host taps the Up arrow: the activity's options item Home, as on a device.</summary>
 		public void TapNavigation()
@@ -60,7 +59,6 @@ namespace Android.Support.V7.Widget
 
 		class HomeItem : Java.Lang.Object, IMenuItem
 		{
-			public int ItemId { get { return Android.Resource.Id.Home; } }
 		}
 	}
 
@@ -91,7 +89,6 @@ namespace Android.Support.V7.Widget
 		readonly List<ViewHolder> holders = new List<ViewHolder>();
 		public RecyclerView(Context context) : base(context) { }
 		public IReadOnlyList<View> Rows { get { return holders.Select(h => h.ItemView).ToList(); } }
-		public int FirstVisiblePosition { get; private set; }
 		public void SetLayoutManager(LinearLayoutManager layout) { }
 		public void SetAdapter(Adapter value)
 		{
@@ -103,7 +100,7 @@ namespace Android.Support.V7.Widget
 			adapter.Changed += Rebuild;
 			Rebuild();
 		}
-		public void ScrollToPosition(int position) { FirstVisiblePosition = position; }
+		public void ScrollToPosition(int position) { }
 
 		internal void Rebuild()
 		{

@@ -21,13 +21,11 @@ namespace Android.Views
 	public enum SoftInput
 	{
 		AdjustPan = 32,
-		StateHidden = 2,
 	}
 
 	public enum MotionEventActions
 	{
 		Down = 0,
-		Up = 1,
 	}
 
 	public class MotionEvent : Java.Lang.Object
@@ -41,7 +39,6 @@ namespace Android.Views
 
 	public interface IMenuItem
 	{
-		int ItemId { get; }
 	}
 
 	public class LayoutInflater : Java.Lang.Object
@@ -60,12 +57,6 @@ namespace Android.Views
 			bool OnTouch(View v, MotionEvent e);
 		}
 
-		public class TouchEventArgs : EventArgs
-		{
-			public MotionEvent Event { get; set; }
-			public bool Handled { get; set; }
-		}
-
 		public View(Context context) { Context = context; }
 		protected View(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 		public Context Context { get; }
@@ -79,8 +70,6 @@ namespace Android.Views
 		internal IOnTouchListener touchListener;
 		public event EventHandler Click;
 		public void SetOnTouchListener(IOnTouchListener listener) { touchListener = listener; }
-		public void SetBackgroundColor(Color color) { }
-		public void SetBackgroundResource(int resid) { }
 		public virtual T FindViewById<T>(int id) where T : View { return Id == id && id != 0 ? this as T : null; }
 
 		/// <summary>What a tap does: the touch listener first, then the click.</summary>
@@ -98,8 +87,7 @@ namespace Android.Views
 	{
 		public class LayoutParams : Java.Lang.Object
 		{
-			public LayoutParams(int width, int height) { Width = width; Height = height; }
-			public int Width { get; set; }
+			public LayoutParams(int width, int height) { Height = height; }
 			public int Height { get; set; }
 		}
 
@@ -139,29 +127,21 @@ namespace Android.Graphics
 		public static Color Rgb(int red, int green, int blue) { return new Color(red, green, blue); }
 		public static explicit operator int(Color color) { return color.ToArgb; }
 		public static Color Red { get { return new Color(255, 0, 0); } }
-		public static Color Black { get { return new Color(0, 0, 0); } }
-		public static Color White { get { return new Color(255, 255, 255); } }
-		public static Color Gray { get { return new Color(136, 136, 136); } }
-		public static Color Transparent { get { return new Color(0); } }
-		public static Color ParseColor(string colorString) { return new Color(unchecked((int)Convert.ToUInt32(colorString.TrimStart('#').PadLeft(8, 'F'), 16))); }
-		public override string ToString() { return "#" + ToArgb.ToString("X8"); }
 	}
 
 	public enum TypefaceStyle
 	{
 		Normal = 0,
-		Bold = 1,
 	}
 
 	public class Typeface : Java.Lang.Object
 	{
 		public const TypefaceStyle Normal = TypefaceStyle.Normal;
-		public string Source { get; private set; }
 		public static Typeface CreateFromAsset(Android.Content.Res.AssetManager mgr, string path)
 		{
 			using (mgr.Open(path))
 			{
-				return new Typeface { Source = path };
+				return new Typeface();
 			}
 		}
 	}
@@ -171,7 +151,6 @@ namespace Android.Graphics
 		public enum CompressFormat
 		{
 			Jpeg,
-			Png,
 		}
 
 		internal string Source { get; set; }
@@ -180,7 +159,7 @@ namespace Android.Graphics
 		public bool Compress(CompressFormat format, int quality, System.IO.Stream stream)
 		{
 			using (var image = SkiaSharp.SKBitmap.Decode(Source))
-			using (var data = image.Encode(format == CompressFormat.Png ? SkiaSharp.SKEncodedImageFormat.Png : SkiaSharp.SKEncodedImageFormat.Jpeg, quality))
+			using (var data = image.Encode(SkiaSharp.SKEncodedImageFormat.Jpeg, quality))
 			{
 				data.SaveTo(stream);
 			}
@@ -223,7 +202,6 @@ namespace Android.Widget
 	public enum ToastLength
 	{
 		Short = 0,
-		Long = 1,
 	}
 
 	public class Toast : Java.Lang.Object
@@ -240,17 +218,14 @@ namespace Android.Widget
 		public string Text { get { return text; } set { text = value ?? ""; TextChanged?.Invoke(this, EventArgs.Empty); } }
 		public string Hint { get; set; }
 		public float TextSize { get; set; } = 14;
-		public Typeface Typeface { get; private set; }
-		public Color TextColor { get; private set; }
 		public event EventHandler TextChanged;
-		public void SetTypeface(Typeface tf, TypefaceStyle style) { Typeface = tf; }
-		public void SetTextColor(Color color) { TextColor = color; }
+		public void SetTypeface(Typeface tf, TypefaceStyle style) { }
+		public void SetTextColor(Color color) { }
 	}
 
 	public class EditText : TextView
 	{
 		public EditText(Context context) : base(context) { }
-		public void SetSelection(int index) { }
 	}
 
 	public class Button : TextView
@@ -272,7 +247,6 @@ namespace Android.Widget
 		/// <summary>What the view shows: a drawable's resource id, a bitmap's file or a loaded URL.</summary>
 		public string Source { get; internal set; }
 		public void SetImageResource(int resId) { Source = "@" + resId; }
-		public void SetImageBitmap(Bitmap bm) { Source = bm?.Source; }
 		public void SetImageURI(Android.Net.Uri uri) { Source = uri?.Path; }
 		public void BuildDrawingCache(bool autoScale) { }
 		public Bitmap GetDrawingCache(bool autoScale) { return Source == null ? null : new Bitmap { Source = Source }; }
@@ -327,10 +301,8 @@ namespace Android.Widget
 
 	public class ItemClickEventArgs : EventArgs
 	{
-		public ItemClickEventArgs(View view, int position) { View = view; Position = position; Id = position; }
-		public View View { get; }
+		public ItemClickEventArgs(int position) { Position = position; }
 		public int Position { get; }
-		public long Id { get; }
 	}
 
 	/// <summary>A list asks its adapter for every row each time it is shown or told that its data changed.</summary>
@@ -338,15 +310,6 @@ namespace Android.Widget
 	{
 		public class ScrollEventArgs : EventArgs
 		{
-			public ScrollEventArgs(int firstVisibleItem, int visibleItemCount, int totalItemCount)
-			{
-				FirstVisibleItem = firstVisibleItem;
-				VisibleItemCount = visibleItemCount;
-				TotalItemCount = totalItemCount;
-			}
-			public int FirstVisibleItem { get; }
-			public int VisibleItemCount { get; }
-			public int TotalItemCount { get; }
 		}
 
 		BaseAdapter adapter;
@@ -406,7 +369,7 @@ namespace Android.Widget
 			do
 			{
 				FirstVisiblePosition += Math.Sign(target - FirstVisiblePosition);
-				Scroll?.Invoke(this, new ScrollEventArgs(FirstVisiblePosition, ChildCount, rows.Count));
+				Scroll?.Invoke(this, new ScrollEventArgs());
 			}
 			while (FirstVisiblePosition != target);
 		}
@@ -417,7 +380,7 @@ namespace Android.Widget
 			var row = rows[position];
 			if (ItemClick != null)
 			{
-				ItemClick(this, new ItemClickEventArgs(row, position));
+				ItemClick(this, new ItemClickEventArgs(position));
 			}
 			else
 			{
@@ -442,10 +405,6 @@ namespace Android.Widget
 		public ExpandableListView(Context context) : base(context) { }
 	}
 
-	public class GridView : AbsListView
-	{
-		public GridView(Context context) : base(context) { }
-	}
 }
 
 namespace Android.Webkit
@@ -459,11 +418,6 @@ namespace Android.Webkit
 }
 
 namespace Android.Icu.Text
-{
-	internal static class NamespaceMarker { }
-}
-
-namespace Android.Text
 {
 	internal static class NamespaceMarker { }
 }
