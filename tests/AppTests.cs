@@ -1,6 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using JalsaTia;
+using SkiaSharp;
 using Xunit;
 using Host = AndroidHost.Program;
 
@@ -77,27 +83,62 @@ namespace Tests
 			Assert.Contains("#customer_region \"20002 - Harbor\"", Do("row list_region 1"));
 		}
 
+		/// <summary>The signed-in customer's newest orders, as the app reads them.</summary>
+		static List<DBOrder> Orders()
+		{
+			var done = new TaskCompletionSource<List<DBOrder>>();
+			ConnectManager.GetInstance().GetCheckExistingOrders(new Connected(), (ok, message, orders, page) => done.TrySetResult(orders));
+			Assert.True(done.Task.Wait(20000), "no answer");
+			return done.Task.Result;
+		}
+
+		/// <summary>A picture of a QR code that holds the text.</summary>
+		static string QRCode(string text)
+		{
+			var code = new ZXing.BarcodeWriterPixelData { Format = ZXing.BarcodeFormat.QR_CODE, Options = new ZXing.Common.EncodingOptions { Width = 300, Height = 300 } }.Write(text);
+			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+			using (var image = SKImage.FromPixelCopy(new SKImageInfo(code.Width, code.Height, SKColorType.Bgra8888), code.Pixels))
+			{
+				File.WriteAllBytes(path, image.Encode(SKEncodedImageFormat.Png, 100).ToArray());
+			}
+			return path;
+		}
+
 		[Fact]
 		public void OrderGoesThroughMenuCheckoutCouponAndADeclinedCard()
 		{
 			SignIn();
-			Do("tap text_date_list 1", "tap btnContinue", "row group_location_times 1 1");
+			Do("tap text_date_list 1", "tap btnContinue", "row group_location_times 1 0", "button positive");
+			int pending = Orders().Count(o => o.status == "pending");
+			Do("back", "row group_location_times 1 1");
 			string menu = Do("button positive");
+			var orders = Orders();
+			Assert.Equal(pending, orders.Count(o => o.status == "pending"));
+			Assert.Equal(DateTime.Today.AddDays(1).AddHours(12).ToString("yyyy-MM-ddTHH:mm:ss"), orders[0].post_arrival);
+			Assert.Equal("pending", orders[0].status);
+
 			Assert.Contains("== MenuActivity", menu);
 			Assert.Contains("#categoryTextView \"Noodles\"", menu);
+			Assert.Contains("#food_image <" + server.url + "images/product-102.png>", menu);
+			Assert.Contains("Tofu in spicy bean sauce, rice.", Do("tap food_name"));
+			Do("button positive");
 			Assert.Contains("#btn_cart \"Cart (3)\"", Do("tap btn_plus", "tap btn_plus", "tap btn_plus 2"));
 
 			string checkout = Do("tap btn_cart");
 			Assert.Contains("#detail_quantity \"x2\"", checkout);
 			Assert.Contains("$ 23.75\\n$ 3.56\\n-$ 0.00\\n$ 1.42\\n$ 28.73", checkout);
 			Assert.Contains("message: The coupon code is not valid", Do("type coupon_edittext NOPE", "tap coupon_apply_button"));
-			string applied = Do("button positive", "type coupon_edittext WELCOME10", "tap coupon_apply_button");
-			Assert.Contains("-$ 2.38\\n$ 1.42\\n$ 26.35", applied);
+			Do("button positive", "tap btn_scan");
+			Assert.Contains("#coupon_edittext \"WELCOME10\"", Do("grant", "picture " + QRCode("WELCOME10")));
+			Assert.Contains("-$ 2.38\\n$ 1.42\\n$ 26.35", Do("tap coupon_apply_button"));
 			Assert.Contains("-$ 0.00", Do("tap coupon_remove_button"));
 
+			Assert.Contains("$ 23.75\\n$ 2.38\\n-$ 0.00\\n$ 1.42\\n$ 27.55", Do("tap tips_10"));
 			Assert.Contains("== SelectCardActivity", Do("tap btncontinue"));
-			Assert.Contains("#txtname \"Visa **** 4242  12/2030\"", Do("type card_name Dana Seed", "type card_number 4242424242424242", "type card_month 12", "type card_year 2030", "type card_cvc 123", "type card_zip 10001", "tap btn_add_card"));
+			string year = (DateTime.Today.Year + 3).ToString();
+			Assert.Contains("#txtname \"Visa **** 4242  12/" + year + "\"", Do("type card_name Dana Seed", "type card_number 4242424242424242", "type card_month 12", "type card_year " + year, "type card_cvc 123", "type card_zip 10001", "tap btn_add_card"));
 			Assert.Contains("message: The card was declined", Do("row list_cards 0"));
+			Assert.EndsWith(", 27.55: declined", server.Output.Split('\n').Last(l => l.Contains("[payment stand-in]")).TrimEnd());
 		}
 
 		[Fact]
@@ -124,7 +165,9 @@ namespace Tests
 			Assert.Contains("#txtname \"Jobs\"", Do("tap btn_tab_more"));
 			Assert.Contains("#textview_email \"dana@example.com\"", Do("row settings_list 0"));
 			Assert.Contains("#textview_city \"Springfield\"", Do("tap textviewParent_city", "type edit_value Springfield", "tap btn_save"));
-			Assert.Contains("#imageview_avatar <", Do("tap imageview_avatar", "item 1", "picture " + Path.Combine(server.root, "002_TeltaLixDroid", "Resources", "drawable", "cold.png")));
+			string photo = Regex.Match(Do("tap imageview_avatar", "item 1", "picture " + Path.Combine(server.root, "002_TeltaLixDroid", "Resources", "drawable", "cold.png")), "#imageview_avatar <([^>]*)>").Groups[1].Value;
+			Assert.StartsWith(server.url + "images/avatar-", photo);
+			Assert.Equal("image/jpeg", new HttpClient().GetAsync(photo).Result.Content.Headers.ContentType.MediaType);
 			Do("back");
 			Assert.Contains("Privacy Policy: we keep", Do("row settings_list 3"));
 			Do("back");
@@ -141,9 +184,9 @@ namespace Tests
 		public void CardsAreAddedAndDeletedAndAWrongPasswordIsRefused()
 		{
 			Boot();
-			Assert.Contains("message: ", Do("type login_user dana@example.com", "type login_password wrong!", "tap btn_login"));
+			Assert.Contains("message: " + Localise.FBData(FirebaseManager.AppConfig.popups.authenticationFailed), Do("type login_user dana@example.com", "type login_password wrong!", "tap btn_login"));
 			Do("button positive", "type login_password PASSWORD_PLACEHOLDER", "tap btn_login", "tap btn_tab_more", "row settings_list 1");
-			string cards = Do("type card_name Dana Seed", "type card_number 5555555555554444", "type card_month 1", "type card_year 2031", "type card_cvc 321", "tap btn_add_card");
+			string cards = Do("type card_name Dana Seed", "type card_number 5555555555554444", "type card_month 1", "type card_year " + (DateTime.Today.Year + 4), "type card_cvc 321", "tap btn_add_card");
 			Assert.Contains("#txtname \"MasterCard **** 4444", cards);
 			int row = cards.Split("    row ").Skip(1).TakeWhile(r => !r.Contains("MasterCard")).Count();
 			Assert.DoesNotContain("MasterCard", Do("row list_cards " + row, "button positive"));

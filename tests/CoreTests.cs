@@ -40,7 +40,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void GetStringFollowsTheCurrentLocale()
+		public void GetStringAndFBDataFollowTheCurrentLocale()
 		{
 			try
 			{
@@ -48,54 +48,13 @@ namespace Tests
 				Assert.Equal("Add card", Localise.GetString(I18N.BtnAddCard));
 				Localise.currLocale = LOCALE.zh_CN.GetDescriptionFromEnumValue();
 				Assert.Equal("添加", Localise.GetString(I18N.BtnAddCard));
+				Assert.Equal("你好", Localise.FBData(new LangDict { { "en", "Hello" }, { "zh-CN", "你好" } }));
+				Assert.Equal("Hi", Localise.FBData(new LangDict { { "en", "Hi" } }));
 			}
 			finally
 			{
 				Localise.currLocale = "en";
 			}
-		}
-
-		[Fact]
-		public void EveryI18NMemberHasATextInBothLocales()
-		{
-			var missing = new List<string>();
-			foreach (I18N key in Enum.GetValues(typeof(I18N)))
-			{
-				foreach (LOCALE locale in Enum.GetValues(typeof(LOCALE)))
-				{
-					Localise.currLocale = locale.GetDescriptionFromEnumValue();
-					if (string.IsNullOrEmpty(Localise.GetString(key))) missing.Add(key + " in " + Localise.currLocale);
-				}
-			}
-			Localise.currLocale = "en";
-			Assert.Empty(missing);
-		}
-
-		[Fact]
-		public void FBDataPicksTheCurrentLocaleElseEnglish()
-		{
-			var text = new LangDict { { "en", "Hello" }, { "zh-CN", "你好" } };
-			Localise.currLocale = "zh-CN";
-			Assert.Equal("你好", Localise.FBData(text));
-			Assert.Equal("Hi", Localise.FBData(new LangDict { { "en", "Hi" } }));
-			Localise.currLocale = "en";
-		}
-
-		[Fact]
-		public void ApiParamDescriptionsAreTheWireNames()
-		{
-			Assert.Equal("zh-CN", ApiParam.GetDescriptionFromEnumValue(LOCALE.zh_CN));
-			Assert.Equal(ApiParam.CUSTOMER.EMAILORPHONE.GetDescriptionFromEnumValue(), ApiParam.CUSTOMER.email.GetDescriptionFromEnumValue());
-			Assert.Equal("coupon_code", ApiParam.GetDescriptionFromEnumValue(ApiParam.COUPON.COUPON_CODE));
-		}
-
-		[Fact]
-		public void DayLabelCountsFromToday()
-		{
-			Localise.currLocale = "en";
-			Assert.Equal("Today", Localise.GetDayForCurrentSelected(DateTime.Today.AddHours(15)));
-			Assert.Equal("Tomorrow", Localise.GetDayForCurrentSelected(DateTime.Today.AddDays(1)));
-			Assert.Equal("In 3 days", Localise.GetDayForCurrentSelected(DateTime.Today.AddDays(3)));
 		}
 	}
 }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
@@ -45,8 +47,8 @@ namespace Tests
 
 		void SignInSeedCustomer() => Assert.True(Wait(s => cm.AuthenticateCustomer(Login("+15550100000", "PASSWORD_PLACEHOLDER"), s)).ok);
 
-		[Fact]
-		public void SignUpThenSignInAndReadTheProfile()
+		/// <summary>Signs up a new customer with the PIN that the SMS stand-in printed; its phone.</summary>
+		string SignUp()
 		{
 			string phone = "+1555" + new Random().Next(1000000, 9999999);
 			Assert.True(Wait(s => cm.SignupCheckPhone(net, phone, s)).ok);
@@ -54,12 +56,54 @@ namespace Tests
 			string pin = Regex.Matches(server.Output, Regex.Escape(phone) + @": your TeltaLix PIN is (\d+)").Last().Groups[1].Value;
 			var detail = new CustomerDetail { { "phone", phone }, { "name", "Lee New" }, { "password", "secret77" }, { "pin", pin } };
 			Assert.True(Wait(s => cm.CreateNewCustomer(net, detail, s)).ok);
+			return phone;
+		}
+
+		[Fact]
+		public void ConsoleStartSignsIn()
+		{
+			var start = new ProcessStartInfo("dotnet", "\"" + typeof(ConnectManager).Assembly.Location + "\"") { RedirectStandardOutput = true, UseShellExecute = false };
+			start.Environment["TELTALIX_BACKEND_URL"] = server.url;
+			start.Environment["TELTALIX_CONFIG_URL"] = server.url + "config.json";
+			start.Environment["TELTALIX_DB"] = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dbx");
+			using var main = Process.Start(start);
+			var output = main.StandardOutput.ReadToEndAsync();
+			Assert.True(main.WaitForExit(30000), "MainClass.Main did not end");
+			Assert.Contains("Result True Authenticate complete", output.Result);
+		}
+
+		[Fact]
+		public void SignUpThenSignInAndReadTheProfile()
+		{
+			string phone = SignUp();
 			Assert.False(Wait(s => cm.SignupCheckPhone(net, phone, s)).ok);
 
 			Assert.True(Wait(s => cm.AuthenticateCustomer(Login(phone, "secret77"), s)).ok);
 			Assert.True(Wait(s => cm.GetCustomerInformation(net, s)).ok);
 			Assert.Equal("Lee New", LocalDataStore.GetInstance().GetUserAuth().name);
 			Assert.Equal(phone, LocalDataStore.GetInstance().GetUserForLogin().user);
+		}
+
+		[Fact]
+		public void PasswordResetPlayerIdLocationsAndStocksOfADelivery()
+		{
+			string phone = SignUp();
+			Assert.True(Wait(s => cm.CustomersResetPasswordToken(net, phone, s)).ok);
+			string code = Regex.Matches(server.Output, Regex.Escape(phone) + @": your TeltaLix password reset code is (\d+)").Last().Groups[1].Value;
+			Assert.False(Wait(s => cm.CustomersResetPassword(net, new CustomerDetail { { "email", phone }, { "token", "x" + code }, { "password", "newpass88" } }, s)).ok);
+			Assert.True(Wait(s => cm.CustomersResetPassword(net, new CustomerDetail { { "email", phone }, { "token", code }, { "password", "newpass88" } }, s)).ok);
+			Assert.False(Wait(s => cm.AuthenticateCustomer(Login(phone, "secret77"), s)).ok);
+			Assert.True(Wait(s => cm.AuthenticateCustomer(Login(phone, "newpass88"), s)).ok);
+
+			Assert.False(Wait(s => cm.LinkPlayerID(net, new CustomerDetail(), s)).ok);
+			Assert.True(Wait(s => cm.LinkPlayerID(net, new CustomerDetail { { "player_id", "player-7" } }, s)).ok);
+
+			DateTime tomorrow = DateTime.Today.AddDays(1);
+			var locations = Wait<List<AvailableLocations>>(s => cm.GetShiftsAvailableLocations(net, tomorrow.ToString("yyyy-MM-dd"), (a, b, c) => s(a, b, c))).value;
+			Assert.Equal(new[] { "Central Plaza", "Pier 9" }, locations.Select(l => l.name));
+			var stocks = Wait<List<StockItemResponse>>(s => cm.GetStocksList(net, tomorrow.AddHours(11.5).ToString("yyyy-MM-ddTHH:mm:ss"), "1", (a, b, c) => s(a, b, c))).value;
+			Assert.Equal(new[] { 101, 102, 201, 301 }, stocks.Select(p => p.product_id));
+			Assert.Equal(server.url + "images/product-101.png", stocks[0].images.Single().image_url_xxl);
 		}
 
 		[Fact]
@@ -108,9 +152,12 @@ namespace Tests
 			Assert.Equal("4242", cards.Last().last4);
 			var paid = Wait<OrderCapturePayment>(s => cm.AuthorizePayment(net, (a, b, c) => s(a, b, c)));
 			Assert.False(paid.ok);
+			Assert.Equal("The card was declined", paid.message);
 			Assert.True(Wait(s => cm.CardDelete(net, cards.Last().id, s)).ok);
 			card.number = "4242 4242 4242 4241";
-			Assert.False(Wait<DBCard>(s => cm.CardsCreate(net, card, (a, b, c) => s(a, b, c))).ok);
+			var bad = Wait<DBCard>(s => cm.CardsCreate(net, card, (a, b, c) => s(a, b, c)));
+			Assert.False(bad.ok);
+			Assert.Equal("The card number is not valid", bad.message);
 		}
 
 		[Fact]
