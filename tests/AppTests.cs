@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Text.RegularExpressions;
-using System.Threading.Tasks;
 using JalsaTia;
 using SkiaSharp;
 using Xunit;
@@ -84,13 +83,8 @@ namespace Tests
 		}
 
 		/// <summary>The signed-in customer's newest orders, as the app reads them.</summary>
-		static List<DBOrder> Orders()
-		{
-			var done = new TaskCompletionSource<List<DBOrder>>();
-			ConnectManager.GetInstance().GetCheckExistingOrders(new Connected(), (ok, message, orders, page) => done.TrySetResult(orders));
-			Assert.True(done.Task.Wait(20000), "no answer");
-			return done.Task.Result;
-		}
+		static List<DBOrder> Orders() =>
+			ServerTests.Wait<List<DBOrder>>(f => ConnectManager.GetInstance().GetCheckExistingOrders(new Connected(), (ok, message, orders, page) => f(ok, message, orders))).value;
 
 		/// <summary>A picture of a QR code that holds the text.</summary>
 		static string QRCode(string text)

@@ -25,7 +25,7 @@ namespace Tests
 
 		public ServerTests(ServerFixture fixture) { server = fixture; }
 
-		static (bool ok, string message, T value) Wait<T>(Action<Action<bool, string, T>> call)
+		internal static (bool ok, string message, T value) Wait<T>(Action<Action<bool, string, T>> call)
 		{
 			var done = new TaskCompletionSource<(bool, string, T)>();
 			call((ok, message, value) => done.TrySetResult((ok, message, value)));

@@ -76,7 +76,7 @@ namespace TeltaLix.Droid
                 newCard.address_zip = zip;
                 newCard.title = string.Empty;
                 loading.Show();
-                ConnectManager.GetInstance().CardsCreate(ConnectionHelper.GetInstance(this), newCard, StatusLogCardCreate);
+                ConnectManager.GetInstance().CardsCreate(ConnectionHelper.GetInstance(this), newCard, (flag, message, card) => StatusLogCardChange(flag, message));
             };
 
             listCards.ItemClick += (sender, e) => OnCardTapped(cards[e.Position]);
@@ -96,7 +96,7 @@ namespace TeltaLix.Droid
             alert.SetPositiveButton(Localise.GetString(I18N.Delete), (s, ev) =>
             {
                 loading.Show();
-                ConnectManager.GetInstance().CardDelete(ConnectionHelper.GetInstance(this), card.id, StatusLogCardDelete);
+                ConnectManager.GetInstance().CardDelete(ConnectionHelper.GetInstance(this), card.id, StatusLogCardChange);
             });
             alert.SetNegativeButton(Localise.GetString(I18N.BtnCancel), (s, ev) =>
             {
@@ -121,15 +121,10 @@ namespace TeltaLix.Droid
             });
         }
 
-        void StatusLogCardCreate(bool flag, string message, DBCard card)
-        {
-            StatusLogCardDelete(flag, message);
-        }
-
         /// <summary>
         /// After a card is created or deleted: the list is read again, or the error shown.
         /// </summary>
-        void StatusLogCardDelete(bool flag, string message)
+        void StatusLogCardChange(bool flag, string message)
         {
             RunOnUiThread(() =>
             {
