@@ -132,7 +132,7 @@ namespace Tests
 			string year = (DateTime.Today.Year + 3).ToString();
 			Assert.Contains("#txtname \"Visa **** 4242  12/" + year + "\"", Do("type card_name Dana Seed", "type card_number 4242424242424242", "type card_month 12", "type card_year " + year, "type card_cvc 123", "type card_zip 10001", "tap btn_add_card"));
 			Assert.Contains("message: The card was declined", Do("row list_cards 0"));
-			Assert.EndsWith(", 27.55: declined", server.Output.Split('\n').Last(l => l.Contains("[payment stand-in]")).TrimEnd());
+			Assert.Equal("27.55", server.Printed(@"\[payment stand-in\] order " + orders[0].order_number + @", ([\d.]+): declined"));
 		}
 
 		[Fact]

@@ -3,7 +3,10 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
 using System.Threading.Tasks;
 using JalsaTia;
 using Xunit;
@@ -48,6 +51,17 @@ namespace Tests
 
 		/// <summary>The server's console, where the SMS stand-in prints PINs.</summary>
 		public string Output { get { lock (output) return output.ToString(); } }
+
+		/// <summary>Group 1 of the pattern's last match on the server's console, waiting for the line to be read.</summary>
+		public string Printed(string pattern)
+		{
+			for (DateTime until = DateTime.Now.AddSeconds(10); ; Thread.Sleep(50))
+			{
+				var found = Regex.Matches(Output, pattern);
+				if (found.Count > 0) return found.Last().Groups[1].Value;
+				Assert.True(DateTime.Now < until, "not printed: " + pattern);
+			}
+		}
 
 		public void Dispose()
 		{

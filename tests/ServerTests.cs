@@ -53,7 +53,7 @@ namespace Tests
 			string phone = "+1555" + new Random().Next(1000000, 9999999);
 			Assert.True(Wait(s => cm.SignupCheckPhone(net, phone, s)).ok);
 			Assert.True(Wait(s => cm.SignupGeneratePIN(net, phone, s)).ok);
-			string pin = Regex.Matches(server.Output, Regex.Escape(phone) + @": your TeltaLix PIN is (\d+)").Last().Groups[1].Value;
+			string pin = server.Printed(Regex.Escape(phone) + @": your TeltaLix PIN is (\d+)");
 			var detail = new CustomerDetail { { "phone", phone }, { "name", "Lee New" }, { "password", "secret77" }, { "pin", pin } };
 			Assert.True(Wait(s => cm.CreateNewCustomer(net, detail, s)).ok);
 			return phone;
@@ -89,7 +89,7 @@ namespace Tests
 		{
 			string phone = SignUp();
 			Assert.True(Wait(s => cm.CustomersResetPasswordToken(net, phone, s)).ok);
-			string code = Regex.Matches(server.Output, Regex.Escape(phone) + @": your TeltaLix password reset code is (\d+)").Last().Groups[1].Value;
+			string code = server.Printed(Regex.Escape(phone) + @": your TeltaLix password reset code is (\d+)");
 			Assert.False(Wait(s => cm.CustomersResetPassword(net, new CustomerDetail { { "email", phone }, { "token", "x" + code }, { "password", "newpass88" } }, s)).ok);
 			Assert.True(Wait(s => cm.CustomersResetPassword(net, new CustomerDetail { { "email", phone }, { "token", code }, { "password", "newpass88" } }, s)).ok);
 			Assert.False(Wait(s => cm.AuthenticateCustomer(Login(phone, "secret77"), s)).ok);
