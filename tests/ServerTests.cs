@@ -116,7 +116,11 @@ namespace Tests
 			Assert.Equal(DateTime.Today.AddDays(1), dates[1].Date);
 			string tomorrow = dates[1].ToString("yyyy-MM-dd");
 			var arrivals = Wait<List<AvialablePostArrivals>>(s => cm.GetShiftsAvialablePostArrivals(net, tomorrow, 1, (a, b, c) => s(a, b, c))).value;
+			Assert.Equal(new[] { 1 }, arrivals.Select(a => a.location_detail.id));
 			var plaza = arrivals.Single(a => a.location_detail.id == 1);
+			Assert.Equal(new[] { "North gate", "Fountain" }, Wait<List<AvailablePosition>>(s => cm.GetAvailablePosition(net, 1, (a, b, c) => s(a, b, c))).value.Select(p => p.name));
+			var nowhere = Wait<List<AvailablePosition>>(s => cm.GetAvailablePosition(net, 99, (a, b, c) => s(a, b, c)));
+			Assert.Equal((false, "Not Found"), (nowhere.ok, nowhere.message));
 			var menu = Wait<List<MenuResponse>>(s => cm.GetStocksWithMenu(net, plaza.post_arrival, "1", (a, b, c) => s(a, b, c))).value;
 			Assert.Equal(new[] { "Rice bowls", "Noodles", "Drinks" }, menu.Select(m => m.menu_name));
 			Assert.Equal(20, menu[0].products.First(p => p.product_id == 101).left_quantity);
@@ -161,16 +165,25 @@ namespace Tests
 		}
 
 		[Fact]
-		public void AWrongPasswordOrNoNetworkGivesTheConfiguredTexts()
+		public void AWrongPasswordNoNetworkOrNoServerIsReported()
 		{
 			var wrong = Wait(s => cm.AuthenticateCustomer(Login("+15550100000", "not-it"), s));
 			Assert.False(wrong.ok);
 			Assert.Equal(Localise.FBData(FirebaseManager.AppConfig.popups.authenticationFailed), wrong.message);
 
+			// A server that can't be reached: the failure is reported, not thrown on the request's thread.
+			string site = ConnectManager.siteUri;
+			ConnectManager.siteUri = "http://127.0.0.1:9/";
+			var down = new ConnectManager();
+			ConnectManager.siteUri = site;
+			Assert.False(Wait(s => down.SignOut(net, "device-1", s)).ok);
+			Assert.False(Wait(s => down.SignupGeneratePIN(net, "+15550100000", s)).ok);
+
 			net.up = false;
 			var offline = Wait(s => cm.GetRegion(net, s));
 			Assert.False(offline.ok);
 			Assert.Equal(Localise.FBData(FirebaseManager.AppConfig.remarks.internetConnectionError), offline.message);
+			Assert.Equal((false, offline.message), Wait(s => cm.GetCustomerInformation(net, s)));
 		}
 	}
 }

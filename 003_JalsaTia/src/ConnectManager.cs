@@ -141,12 +141,19 @@ namespace JalsaTia
 
                     if (response.StatusCode == HttpStatusCode.OK)
                     {
-                        ResponseResult<DBUserAuth> myResult =
-                            JsonConvert.DeserializeObject<ResponseResult<DBUserAuth>>(result);
+                        try
+                        {
+                            ResponseResult<DBUserAuth> myResult =
+                                JsonConvert.DeserializeObject<ResponseResult<DBUserAuth>>(result);
 
-                        LocalDataStore.GetInstance().UpdateUserAuth(myResult.response);
+                            LocalDataStore.GetInstance().UpdateUserAuth(myResult.response);
 
-                        status(true, "Get Customer Information Successed");
+                            status(true, "Get Customer Information Successed");
+                        }
+                        catch (Exception err)
+                        {
+                            status(false, err.Message);
+                        }
                     }
                     else
                     {
@@ -168,7 +175,7 @@ namespace JalsaTia
             }
             else
             {
-
+                status(false, Localise.FBData(FirebaseManager.AppConfig.remarks.internetConnectionError));
             }
         }
 
@@ -201,7 +208,7 @@ namespace JalsaTia
                     else
                     {
                         ResponseError result = JsonConvert.DeserializeObject<ResponseError>(response.Content);
-                        status(false, result.message);
+                        status(false, result?.message ?? response.ErrorMessage);
                     }
                 });
                 thread.Start();
@@ -346,7 +353,7 @@ namespace JalsaTia
                     else
                     {
                         ResponseError result = JsonConvert.DeserializeObject<ResponseError>(response.Content);
-                        status(false, result.message);
+                        status(false, result?.message ?? response.ErrorMessage);
                     }
                 });
                 thread.Start();
@@ -525,7 +532,7 @@ namespace JalsaTia
                             LocalDataStore.GetInstance().UpdateUserAuth(result.response);
                             status(true, "Success", detail);
                         }catch(Exception err){
-                            status(true, "Error", detail);
+                            status(false, "Error", detail);
                         }
                     }
                     else
@@ -589,6 +596,8 @@ namespace JalsaTia
                         catch (Exception err)
                         {
                             System.Console.WriteLine(" Fail to add REgion in to SQLite");
+                            status(false, err.Message);
+                            return;
                         }
                             
                         status(true, "Get regions is compleate!");
@@ -834,7 +843,7 @@ namespace JalsaTia
                     }
                     else
                     {
-                        status(false, response.ErrorException.Message, null);
+                        status(false, response.ErrorException?.Message ?? response.StatusDescription, null);
                     }
                 });
                 thread.Start();
@@ -858,6 +867,7 @@ namespace JalsaTia
                     RestRequest request = new RestRequest("shifts/" + date + "/available_post_arrivals");
                     request.AddHeader("authorization", "Token token=\"" + customer_token + "\"");
                     request.AddParameter("locale", Localise.currLocale);
+                    request.AddParameter("region_id", region_id);
 
                     IRestResponse response = restClient.Execute(request);
 
@@ -1156,7 +1166,7 @@ namespace JalsaTia
                         }
                         else
                         {
-                            status(false, response.ErrorException.Message, null);
+                            status(false, response.ErrorException?.Message ?? response.StatusDescription, null);
                         }
                     }
                     catch (Exception err)

@@ -70,14 +70,14 @@ namespace JalsaTia
         }
         public void setDeviceToken(DBOneSignalDeviceToken token)
         {            
-            var conn = GetConnection();
+            using var conn = GetConnection();
             conn.DropTable<DBOneSignalDeviceToken>();
             conn.CreateTable<DBOneSignalDeviceToken>();
             conn.Insert(token);    
         }
         public void clearDeviceToken()
         {
-            var conn = GetConnection();
+            using var conn = GetConnection();
             conn.DropTable<DBOneSignalDeviceToken>();
         }
         public DBOneSignalDeviceToken getDeviceToken()
@@ -85,7 +85,7 @@ namespace JalsaTia
             DBOneSignalDeviceToken result = null;
             try
             {
-                var conn = GetConnection();
+                using var conn = GetConnection();
                 TableQuery<DBOneSignalDeviceToken> table = conn.Table<DBOneSignalDeviceToken>();
                 result = table.FirstOrDefault();
             }
@@ -97,7 +97,7 @@ namespace JalsaTia
             DBNotification result = null;
             try
             {
-                var conn = GetConnection();
+                using var conn = GetConnection();
                 TableQuery<DBNotification> table = conn.Table<DBNotification>();
                 result = table.FirstOrDefault();
             }
@@ -106,14 +106,14 @@ namespace JalsaTia
         }
         public void setNotificationReminder(DBNotification reminder)
         {
-            var conn = GetConnection();
+            using var conn = GetConnection();
             conn.DropTable<DBNotification>();
             conn.CreateTable<DBNotification>();
             conn.Insert(reminder);
         }
         public void AddUserForLogin(DBUserAutoLogin item)
         {
-            var conn = GetConnection();
+            using var conn = GetConnection();
             conn.DropTable<DBUserAutoLogin>();
             conn.CreateTable<DBUserAutoLogin>();
             conn.Insert(item);
@@ -124,7 +124,7 @@ namespace JalsaTia
 
             try
             {
-                var conn = GetConnection();
+                using var conn = GetConnection();
                 var table = conn.Table<DBUserAutoLogin>();
                 foreach (var item in table)
                 {
@@ -137,14 +137,14 @@ namespace JalsaTia
         }
         public void AddUserAuth(DBUserAuth item)
         {
-            var conn = GetConnection();
+            using var conn = GetConnection();
             conn.DropTable<DBUserAuth>();
             conn.CreateTable<DBUserAuth>();
             conn.Insert(item);
         }
         public void UpdateUserAuth(DBUserAuth newAuth)
         {
-            var conn = GetConnection();
+            using var conn = GetConnection();
 
             try
             {
@@ -156,11 +156,13 @@ namespace JalsaTia
                 conn.Update(newAuth, typeof(DBUserAuth));
             }
             catch (Exception)
-            { }
+            {
+                throw;
+            }
         }
         public void ClearUserAuth()
         {
-            var conn = GetConnection();
+            using var conn = GetConnection();
             conn.CreateTable<DBUserAuth>();
             conn.DropTable<DBUserAuth>();
         }
@@ -170,7 +172,7 @@ namespace JalsaTia
 
             try
             {
-                var conn = GetConnection();
+                using var conn = GetConnection();
                 var table = conn.Table<DBUserAuth>();
                 foreach (var item in table)
                 {
@@ -184,7 +186,7 @@ namespace JalsaTia
 
         public void AddRegion(List<DBRegion> items)
         {
-            var conn = GetConnection();
+            using var conn = GetConnection();
             conn.DropTable<DBRegion>();
             conn.CreateTable<DBRegion>();
             foreach (var item in items)
@@ -198,7 +200,7 @@ namespace JalsaTia
 
             try
             {
-                var conn = GetConnection();
+                using var conn = GetConnection();
                 var table = conn.Table<DBRegion>();
                 foreach (var item in table)
                 {
@@ -212,7 +214,7 @@ namespace JalsaTia
 
         public void AddSelectedParams(DBSelectedParams item)
         {
-            var conn = GetConnection();
+            using var conn = GetConnection();
             conn.DropTable<DBSelectedParams>();
             conn.CreateTable<DBSelectedParams>();
             conn.Insert(item);
@@ -224,7 +226,7 @@ namespace JalsaTia
 
             try
             {
-                var conn = GetConnection();
+                using var conn = GetConnection();
                 var table = conn.Table<DBSelectedParams>();
                 foreach (var item in table)
                 {
@@ -238,7 +240,7 @@ namespace JalsaTia
 
         public void AddNewOrder(DBNewOrder order)
         {
-            var conn = GetConnection();
+            using var conn = GetConnection();
             conn.DropTable<DBNewOrder>();
             conn.CreateTable<DBNewOrder>();
             conn.Insert(order);
@@ -249,7 +251,7 @@ namespace JalsaTia
 
             try
             {
-                var conn = GetConnection();
+                using var conn = GetConnection();
                 var table = conn.Table<DBNewOrder>();
                 foreach (var item in table)
                 {
@@ -261,14 +263,14 @@ namespace JalsaTia
         }
         public void AddCard(DBCard card)
         {
-            var conn = GetConnection();
+            using var conn = GetConnection();
             conn.CreateTable<DBCard>();
             conn.Insert(card);
         }
 
         public void ClearCards()
         {
-            var conn = GetConnection();
+            using var conn = GetConnection();
             conn.DropTable<DBCard>();
         }
 
@@ -278,7 +280,7 @@ namespace JalsaTia
 
             try
             {
-                var conn = GetConnection();
+                using var conn = GetConnection();
                 var table = conn.Table<DBCard>();
                 foreach (var item in table)
                 {
@@ -291,7 +293,7 @@ namespace JalsaTia
         }
         public void AddListStock(List<DBStock> cards)
         {
-            var conn = GetConnection();
+            using var conn = GetConnection();
             conn.DropTable<DBStock>();
             conn.CreateTable<DBStock>();
             foreach (var item in cards)
@@ -302,7 +304,7 @@ namespace JalsaTia
 
         public void UpdateOneStock(DBStock card)
         {
-            var conn = GetConnection();
+            using var conn = GetConnection();
             conn.CreateTable<DBStock>();
             conn.Update(card);
         }
@@ -313,7 +315,7 @@ namespace JalsaTia
 
             try
             {
-                var conn = GetConnection();
+                using var conn = GetConnection();
                 var table = conn.Table<DBStock>();
                 foreach (var item in table)
                 {
@@ -326,14 +328,14 @@ namespace JalsaTia
         }
         public void AddServiceCharge(DBApplyServiceCharge tip)
         {
-            var conn = GetConnection();
+            using var conn = GetConnection();
             conn.DropTable<DBApplyServiceCharge>();
             conn.CreateTable<DBApplyServiceCharge>();
             conn.Insert(tip);
         }
         public void UpdateServiceCharge(DBApplyServiceCharge tip)
         {
-            var conn = GetConnection();
+            using var conn = GetConnection();
             conn.CreateTable<DBApplyServiceCharge>();
             conn.Update(tip);
         }
@@ -343,7 +345,7 @@ namespace JalsaTia
 
             try
             {
-                var conn = GetConnection();
+                using var conn = GetConnection();
                 var table = conn.Table<DBApplyServiceCharge>();
                 foreach (var item in table)
                 {
@@ -357,7 +359,7 @@ namespace JalsaTia
 
         public void AddApplyCoupon(DBApplyCoupon coupon)
         {
-            var conn = GetConnection();
+            using var conn = GetConnection();
             conn.DropTable<DBApplyCoupon>();
             conn.CreateTable<DBApplyCoupon>();
             conn.Insert(coupon);
@@ -365,7 +367,7 @@ namespace JalsaTia
 
         public void UpdateApplyCoupon(DBApplyCoupon coupon)
         {
-            var conn = GetConnection();
+            using var conn = GetConnection();
             conn.CreateTable<DBApplyCoupon>();
             conn.Update(coupon);
         }
@@ -376,7 +378,7 @@ namespace JalsaTia
 
             try
             {
-                var conn = GetConnection();
+                using var conn = GetConnection();
                 var table = conn.Table<DBApplyCoupon>();
                 foreach (var item in table)
                 {
@@ -390,7 +392,7 @@ namespace JalsaTia
 
         public void SetLocale(DBLocale locale)
         {
-            var conn = GetConnection();
+            using var conn = GetConnection();
             conn.DropTable<DBLocale>();
             conn.CreateTable<DBLocale>();
             conn.Insert(locale);
@@ -401,7 +403,7 @@ namespace JalsaTia
             DBLocale result = null;
             try
             {
-                var conn = GetConnection();
+                using var conn = GetConnection();
                 TableQuery<DBLocale> table = conn.Table<DBLocale>();
                 result = table.FirstOrDefault();
             }
@@ -411,7 +413,7 @@ namespace JalsaTia
 
         public void AddTestOrder(List<DBOrder> cards)
         {
-            var conn = GetConnection();
+            using var conn = GetConnection();
             conn.DropTable<DBOrder>();
             conn.CreateTable<DBOrder>();
             foreach (var item in cards)
@@ -426,7 +428,7 @@ namespace JalsaTia
 
             try
             {
-                var conn = GetConnection();
+                using var conn = GetConnection();
                 var table = conn.Table<DBOrder>();
                 foreach (var item in table)
                 {
@@ -440,13 +442,13 @@ namespace JalsaTia
 
         public void AddLocalImage(DBLocalImage image)
         {
-            var conn = GetConnection();
+            using var conn = GetConnection();
             conn.CreateTable<DBLocalImage>();
             conn.Insert(image);
         }
         public void DeleteLocalImage(DBLocalImage image)
         {
-            var conn = GetConnection();
+            using var conn = GetConnection();
             conn.Query<DBLocalImage>("DELETE FROM [DBLocalImage] where [name] = ?", image.name);
         }
         public DBLocalImage GetLocalImageById(string name)
@@ -454,7 +456,7 @@ namespace JalsaTia
             DBLocalImage result = null;
             try
             {
-                var conn = GetConnection();
+                using var conn = GetConnection();
                 var tabla = conn.Table<DBLocalImage>().Where(s => s.name == name);
                 foreach (var item in tabla)
                 {
@@ -471,7 +473,7 @@ namespace JalsaTia
 
             try
             {
-                var conn = GetConnection();
+                using var conn = GetConnection();
                 var table = conn.Table<DBLocalImage>();
                 foreach (var item in table)
                 {
@@ -485,7 +487,7 @@ namespace JalsaTia
 
         public void ClearLocalImage()
         {
-            var conn = GetConnection();
+            using var conn = GetConnection();
             conn.DropTable<DBLocalImage>();
         }
     }

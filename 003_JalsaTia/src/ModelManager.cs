@@ -107,7 +107,7 @@ namespace JalsaTia
             flag_red = srever_stock.flag_red;
             image_url_xxl = null;
             position = pos; 
-            if (srever_stock.images.Length > 0) {
+            if (srever_stock.images?.Length > 0) {
                 image_url_xxl = srever_stock.images[0].image_url_xxl;
             }
         }

@@ -209,7 +209,9 @@ app.MapGet("/shifts/{date}/available_details", (HttpRequest r, string date) => O
 			.Select(l => new { l.Key.id, l.Key.name, deliveries = l.Select(Delivery).ToList() }).ToList()
 	}).Where(g => g.locations.Count > 0))));
 
-app.MapGet("/shifts/{date}/available_post_arrivals", (HttpRequest r, string date) => OnDate(r, date, slots => Ok(slots.Select(Delivery))));
+// A region_id keeps the deliveries of that region's locations.
+app.MapGet("/shifts/{date}/available_post_arrivals", (HttpRequest r, string date) => OnDate(r, date, slots =>
+	Ok(slots.Where(s => !int.TryParse(r.Query["region_id"], out int g) || s.location.region_id == g).Select(Delivery))));
 
 app.MapGet("/locations/{id:int}", (HttpRequest r, int id) => Auth(r, c => shop.seed.locations.FirstOrDefault(l => l.id == id) is Location l
 	? Ok(new { l.id, l.name, l.address, l.latitude, l.longitude, l.region_id }) : Err(404, "Location not found", "not_found")));
