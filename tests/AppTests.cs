@@ -114,6 +114,10 @@ namespace Tests
 			Assert.Contains("== MenuActivity", menu);
 			Assert.Contains("#categoryTextView \"Noodles\"", menu);
 			Assert.Contains("#food_image <" + server.url + "images/product-102.png>", menu);
+			string empty = Do("tap btn_cart");
+			Assert.Contains("#order_items_not_available \"Some items are out of stock\"", empty);
+			Assert.DoesNotContain("-- dialog", empty);
+			Assert.Contains("== MenuActivity", Do("tap btncontinue"));
 			Assert.Contains("Tofu in spicy bean sauce, rice.", Do("tap food_name"));
 			Do("button positive");
 			Assert.Contains("#btn_cart \"Cart (3)\"", Do("tap btn_plus", "tap btn_plus", "tap btn_plus 2"));

@@ -159,8 +159,8 @@ namespace TeltaLix.Droid
                     // screen.
                     flag_need_next_go = true;
                     loading.Show();
-                    // The Continue button is disabled here and only re-enabled after the service
-                    // charge call returns. On any other path it stays disabled.
+                    // The Continue button is disabled here and re-enabled when the check or the
+                    // service charge call ends.
                     ConnectManager.GetInstance().PutItemOverride(ConnectionHelper.GetInstance(this), selectedProducts, StatusLogItemOverride);
                 }
                 else
@@ -458,8 +458,8 @@ namespace TeltaLix.Droid
                             listCheckout.Adapter = adapter;
                             System.Console.WriteLine("nbgf dct nhe");
                             // Delivery is checked first and stock only after delivery succeeds. On
-                            // failure of either call, the UI callback is empty, so the loading
-                            // dialog stays shown.
+                            // failure of either call, the loading dialog closes and the message
+                            // shows.
                             ConnectManager.GetInstance().OrderCheckDelivery(ConnectionHelper.GetInstance(this), (status, m, nameobject) =>
                             {
                                 if (status)
@@ -482,6 +482,9 @@ namespace TeltaLix.Droid
                                         {
                                             RunOnUiThread(() =>
                                             {
+                                                loading.Hide();
+                                                btnContinue.Enabled = true;
+                                                ShowAlertMessage(mess);
                                             });
                                         }
                                     });
@@ -490,6 +493,9 @@ namespace TeltaLix.Droid
                                 {
                                     RunOnUiThread(() =>
                                     {
+                                        loading.Hide();
+                                        btnContinue.Enabled = true;
+                                        ShowAlertMessage(m);
                                     });
                                 }
                             });
@@ -517,8 +523,8 @@ namespace TeltaLix.Droid
         }
 
         /// <summary>
-        /// Only three combinations are handled. When delivery fails but stock passes, no text
-        /// changes and the loading dialog is never hidden.
+        /// When delivery or stock fails, the loading dialog closes and the button, enabled again,
+        /// turns into Back.
         /// </summary>
         void StatusDeliveryOrder(bool flag_delivery, bool flag_order, DBItemOverride itemoverride, bool flag_goto = false)
         {
@@ -577,14 +583,18 @@ namespace TeltaLix.Droid
                 order_items.Text = Localise.GetString(I18N.Checkout_stock_fail);
                 order_items.SetTextColor(Color.Red);
                 btnContinue.Text = Localise.GetString(I18N.Back);
+                loading.Hide();
+                btnContinue.Enabled = true;
             }
-            else if (!flag_delivery && !flag_order)
+            else
             {
                 delivery.Text = Localise.GetString(I18N.Checkout_delivery_fail);
                 delivery.SetTextColor(Color.Red);
-                order_items.Text = Localise.GetString(I18N.Checkout_stock_fail);
-                order_items.SetTextColor(Color.Red);
+                order_items.Text = Localise.GetString(flag_order ? I18N.Checkout_stock_success : I18N.Checkout_stock_fail);
+                order_items.SetTextColor(flag_order ? Color.Rgb(102, 169, 27) : Color.Red);
                 btnContinue.Text = Localise.GetString(I18N.Back);
+                loading.Hide();
+                btnContinue.Enabled = true;
             }
         }
 
