@@ -20,7 +20,7 @@ namespace TeltaLix.Droid
     {
         /// <summary>
         /// One shared dialog; each AttachLoading call replaces the reference without closing the
-        /// old one, so only the latest can be hidden.
+        /// old one, so only the latest can be dismissed.
         /// </summary>
         public static Dialog loading;
         public static Java.IO.File appDir;
@@ -36,12 +36,12 @@ namespace TeltaLix.Droid
             loading.Show();
         }
         /// <summary>
-        /// Hides rather than dismisses the dialog; the activity argument is not used.
+        /// Dismisses the dialog; the activity argument is not used.
         /// </summary>
         public static void DetachLoading(Android.App.Activity activity)
         {
             if (loading != null)
-                loading.Hide();
+                loading.Dismiss();
         }
 
         public static void CreateDirectoryForPictures()

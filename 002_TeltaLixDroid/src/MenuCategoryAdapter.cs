@@ -44,13 +44,13 @@ namespace TeltaLix.Droid
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
             View view = convertView;
-            if (view == null) // otherwise create a new one
+            if (view == null || (int)view.FindViewById<TextView>(Resource.Id.categoryTextView).Tag == 0) // otherwise create a new one
                 view = LayoutInflater.From(context).Inflate(Resource.Layout.menu_categories_item, parent, false);
 
             // The property keeps only the text view of the last row bound, not one per row.
             categoryTextView = view.FindViewById<TextView>(Resource.Id.categoryTextView);
-            // Only the first row gets the orange 18-size style; recycled views are never reset, so
-            // a view reused from row 0 keeps that style at other positions.
+            // Only the first row gets the orange 18-size style; it is never reset, so the view of
+            // row 0 is not reused for another row.
             if(position == 0)
             {
                 categoryTextView.SetTextColor(Color.Rgb(198, 114, 37));
