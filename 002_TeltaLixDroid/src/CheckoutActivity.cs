@@ -367,6 +367,8 @@ namespace TeltaLix.Droid
                         build.SetTitle(Localise.GetString(I18N.Fail));
                     }
                     build.Create().Show();
+                    loading.Dismiss();
+                    Finish();
                 }
             });
         }
@@ -409,13 +411,12 @@ namespace TeltaLix.Droid
         {
             RunOnUiThread(() => 
             {
-                // A Forbidden reply is matched without regard to case. It starts re-authentication
-                // and closes this screen at once, so the PutItemOverride in StatusLogAuthenticate
-                // runs after the activity has finished.
+                // A Forbidden reply is matched without regard to case. It starts re-authentication,
+                // after which StatusLogAuthenticate repeats the PutItemOverride or closes this
+                // screen.
                 if (message.ToUpper() == "Forbidden".ToUpper())
                 {
                     CheckUserToken();
-                    Finish();
                 }
                 else
                 {
@@ -454,6 +455,7 @@ namespace TeltaLix.Droid
                             itemoverride.order_items.Add(null);
                             HistoryDetailAdapter adapter = new HistoryDetailAdapter(this, itemoverride, itemoverride.discount_amount);
                             adapter.selected_percent = pescent_total;
+                            discountAmount = itemoverride.discount_amount;
 
                             listCheckout.Adapter = adapter;
                             System.Console.WriteLine("nbgf dct nhe");
@@ -503,10 +505,14 @@ namespace TeltaLix.Droid
                         catch (Exception ex)
                         {
                             System.Console.WriteLine("Checkout Continue API return error");
+                            loading.Hide();
+                            btnContinue.Enabled = true;
+                            ShowAlertMessage(Localise.GetString(I18N.Fail));
                         }
                     }
                     else
                     {
+                        loading.Dismiss();
                         AlertDialog.Builder build = new AlertDialog.Builder(this);
                         AlertDialog dialog = build.Create();
                         dialog.SetTitle(Localise.GetString(I18N.Alert));
@@ -560,9 +566,11 @@ namespace TeltaLix.Droid
                                     btnContinue.Enabled = true;
                                     loading.Hide();
                                     flag_need_next_go = false;
-                                    // Card selection opens whether or not the service charge call
-                                    // succeeded. The result is only logged.
-                                    StartActivity(typeof(SelectCardActivity));
+                                    // Card selection opens only once the service charge is applied.
+                                    if (flag && nameres.apply_service_charge_status.success)
+                                        StartActivity(typeof(SelectCardActivity));
+                                    else
+                                        ShowAlertMessage(flag ? nameres.apply_service_charge_status.message : message);
                                 });
 
                                 System.Console.WriteLine(flag + " " + message);
