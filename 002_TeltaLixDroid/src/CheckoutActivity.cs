@@ -159,8 +159,8 @@ namespace TeltaLix.Droid
                     // screen.
                     flag_need_next_go = true;
                     loading.Show();
-                    // The Continue button is disabled here and only re-enabled after the service
-                    // charge call returns. On any other path it stays disabled.
+                    // The Continue button is disabled here and re-enabled when the check or the
+                    // service charge call ends.
                     ConnectManager.GetInstance().PutItemOverride(ConnectionHelper.GetInstance(this), selectedProducts, StatusLogItemOverride);
                 }
                 else
@@ -367,6 +367,8 @@ namespace TeltaLix.Droid
                         build.SetTitle(Localise.GetString(I18N.Fail));
                     }
                     build.Create().Show();
+                    loading.Dismiss();
+                    Finish();
                 }
             });
         }
@@ -409,13 +411,12 @@ namespace TeltaLix.Droid
         {
             RunOnUiThread(() => 
             {
-                // A Forbidden reply is matched without regard to case. It starts re-authentication
-                // and closes this screen at once, so the PutItemOverride in StatusLogAuthenticate
-                // runs after the activity has finished.
+                // A Forbidden reply is matched without regard to case. It starts re-authentication,
+                // after which StatusLogAuthenticate repeats the PutItemOverride or closes this
+                // screen.
                 if (message.ToUpper() == "Forbidden".ToUpper())
                 {
                     CheckUserToken();
-                    Finish();
                 }
                 else
                 {
@@ -454,12 +455,13 @@ namespace TeltaLix.Droid
                             itemoverride.order_items.Add(null);
                             HistoryDetailAdapter adapter = new HistoryDetailAdapter(this, itemoverride, itemoverride.discount_amount);
                             adapter.selected_percent = pescent_total;
+                            discountAmount = itemoverride.discount_amount;
 
                             listCheckout.Adapter = adapter;
                             System.Console.WriteLine("nbgf dct nhe");
                             // Delivery is checked first and stock only after delivery succeeds. On
-                            // failure of either call, the UI callback is empty, so the loading
-                            // dialog stays shown.
+                            // failure of either call, the loading dialog closes and the message
+                            // shows.
                             ConnectManager.GetInstance().OrderCheckDelivery(ConnectionHelper.GetInstance(this), (status, m, nameobject) =>
                             {
                                 if (status)
@@ -482,6 +484,9 @@ namespace TeltaLix.Droid
                                         {
                                             RunOnUiThread(() =>
                                             {
+                                                loading.Hide();
+                                                btnContinue.Enabled = true;
+                                                ShowAlertMessage(mess);
                                             });
                                         }
                                     });
@@ -490,6 +495,9 @@ namespace TeltaLix.Droid
                                 {
                                     RunOnUiThread(() =>
                                     {
+                                        loading.Hide();
+                                        btnContinue.Enabled = true;
+                                        ShowAlertMessage(m);
                                     });
                                 }
                             });
@@ -497,10 +505,14 @@ namespace TeltaLix.Droid
                         catch (Exception ex)
                         {
                             System.Console.WriteLine("Checkout Continue API return error");
+                            loading.Hide();
+                            btnContinue.Enabled = true;
+                            ShowAlertMessage(Localise.GetString(I18N.Fail));
                         }
                     }
                     else
                     {
+                        loading.Dismiss();
                         AlertDialog.Builder build = new AlertDialog.Builder(this);
                         AlertDialog dialog = build.Create();
                         dialog.SetTitle(Localise.GetString(I18N.Alert));
@@ -517,8 +529,8 @@ namespace TeltaLix.Droid
         }
 
         /// <summary>
-        /// Only three combinations are handled. When delivery fails but stock passes, no text
-        /// changes and the loading dialog is never hidden.
+        /// When delivery or stock fails, the loading dialog closes and the button, enabled again,
+        /// turns into Back.
         /// </summary>
         void StatusDeliveryOrder(bool flag_delivery, bool flag_order, DBItemOverride itemoverride, bool flag_goto = false)
         {
@@ -554,9 +566,11 @@ namespace TeltaLix.Droid
                                     btnContinue.Enabled = true;
                                     loading.Hide();
                                     flag_need_next_go = false;
-                                    // Card selection opens whether or not the service charge call
-                                    // succeeded. The result is only logged.
-                                    StartActivity(typeof(SelectCardActivity));
+                                    // Card selection opens only once the service charge is applied.
+                                    if (flag && nameres.apply_service_charge_status.success)
+                                        StartActivity(typeof(SelectCardActivity));
+                                    else
+                                        ShowAlertMessage(flag ? nameres.apply_service_charge_status.message : message);
                                 });
 
                                 System.Console.WriteLine(flag + " " + message);
@@ -577,14 +591,18 @@ namespace TeltaLix.Droid
                 order_items.Text = Localise.GetString(I18N.Checkout_stock_fail);
                 order_items.SetTextColor(Color.Red);
                 btnContinue.Text = Localise.GetString(I18N.Back);
+                loading.Hide();
+                btnContinue.Enabled = true;
             }
-            else if (!flag_delivery && !flag_order)
+            else
             {
                 delivery.Text = Localise.GetString(I18N.Checkout_delivery_fail);
                 delivery.SetTextColor(Color.Red);
-                order_items.Text = Localise.GetString(I18N.Checkout_stock_fail);
-                order_items.SetTextColor(Color.Red);
+                order_items.Text = Localise.GetString(flag_order ? I18N.Checkout_stock_success : I18N.Checkout_stock_fail);
+                order_items.SetTextColor(flag_order ? Color.Rgb(102, 169, 27) : Color.Red);
                 btnContinue.Text = Localise.GetString(I18N.Back);
+                loading.Hide();
+                btnContinue.Enabled = true;
             }
         }
 
