@@ -72,6 +72,8 @@ namespace Tests
 
 			Assert.Contains("#list_positions", Do("tap group_location_image"));
 			Assert.Contains("#textView_detail \"North gate\"", Host.Screen());
+			// Today's midnight slot has passed.
+			Assert.Contains("#time_start \"00:00 - 00:30\"\n            TextView #period \"Closed\"", Do("back", "back", "tap text_date_list 0", "tap btnContinue"));
 		}
 
 		[Fact]

@@ -233,8 +233,8 @@ namespace TeltaLix.Droid
 
         /// <summary>
         /// Formats the countdown with coarser units as the distance grows. For example, 2d 5h 30m
-        /// shows "2d 5h", 3h 10m shows "3h 10m", and 0h 4m 20s shows "4m 20s". A slot at least a
-        /// day in the past shows the closed label.
+        /// shows "2d 5h", 3h 10m shows "3h 10m", and 0h 4m 20s shows "4m 20s". A slot whose
+        /// arrival has passed shows the closed label.
         /// </summary>
         String showDateTimeCorrect(TimeSpan res)
         {
@@ -249,9 +249,9 @@ namespace TeltaLix.Droid
             }
 
             String closedLabel = Localise.FBData(FirebaseManager.AppConfig.remarks.shiftClosedMark);
-            // TimeSpan parts truncate toward zero, so a slot less than a day overdue still gets a
-            // numeric value and Math.Abs drops its sign.
-            if (res.Days <= -1)
+            // TimeSpan parts truncate toward zero, so a slot less than a day overdue has Days 0; the
+            // sign of the whole span tells that it has passed.
+            if (res < TimeSpan.Zero)
             {
                 time = String.Format(closedLabel);
                 return time;
@@ -280,8 +280,6 @@ namespace TeltaLix.Droid
                 return time;
             }
 
-            // Negative hours fall through both sub-day branches and keep the full d/h/m string
-            // built first.
             if (res.Days == 0 && res.Hours > 0)
             {
                 if (Localise.currLocale == ApiParam.GetDescriptionFromEnumValue(LOCALE.en))

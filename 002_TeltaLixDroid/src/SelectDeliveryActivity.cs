@@ -423,14 +423,14 @@ namespace TeltaLix.Droid
         }
 
         /// <summary>
-        /// Formats a span for display. Negative days give "0days". One or more days show days and
-        /// hours, for example 2d5h. Under a day shows hours and minutes. Under an hour shows
-        /// minutes and seconds. The Abs calls remove the minus sign from small negative spans.
+        /// Formats a span for display. Any negative span gives "0days". One or more days show days
+        /// and hours, for example 2d5h. Under a day shows hours and minutes. Under an hour shows
+        /// minutes and seconds.
         /// </summary>
         private string showDateTimeCorrect(TimeSpan res)
         {
             string _value = string.Format("{0}d{1}h{2}m", Math.Abs(res.Days), Math.Abs(res.Hours), Math.Abs(res.Minutes));
-            if (res.Days <= -1)
+            if (res < TimeSpan.Zero)
             {
                 _value = string.Format("{0}days", 0);
                 return _value;
