@@ -135,6 +135,14 @@ namespace Tests
 			Assert.Contains("#txtname \"Visa **** 4242  12/" + year + "\"", Do("type card_name Dana Seed", "type card_number 4242424242424242", "type card_month 12", "type card_year " + year, "type card_cvc 123", "type card_zip 10001", "tap btn_add_card"));
 			Assert.Contains("message: The card was declined", Do("row list_cards 0"));
 			Assert.Equal("27.55", server.Printed(@"\[payment stand-in\] order " + orders[0].order_number + @", ([\d.]+): declined"));
+
+			// With the order canceled, today's passed slot makes a new order, which the server refuses; then the session ends on the server and the orders check fails. Each alert leaves the screen free.
+			Assert.True(ServerTests.Wait<DBItemOverride>(f => ConnectManager.GetInstance().OrderCancel(new Connected(), orders[0].id, (ok, message, order) => f(ok, message, order))).ok);
+			Assert.Contains("message: UnprocessableEntity", Do("button positive", "back", "back", "back", "back", "tap text_date_list 0", "tap btnContinue", "row group_location_times 1 0", "button positive"));
+			Assert.DoesNotContain("-- dialog", Do("button positive"));
+			new HttpClient().SendAsync(new HttpRequestMessage(HttpMethod.Get, server.url + "customers/logout") { Headers = { { "Authorization", "Token token=\"" + ConnectManager.customer_token + "\"" } } }).Wait();
+			Assert.Contains("message: Please try again.", Do("row group_location_times 1 0", "button positive"));
+			Assert.DoesNotContain("-- dialog", Do("button positive"));
 		}
 
 		[Fact]

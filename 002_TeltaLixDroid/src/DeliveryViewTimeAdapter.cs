@@ -309,6 +309,7 @@ namespace TeltaLix.Droid
         {
             _context.RunOnUiThread(() =>
             {
+                loading.Hide();
                 var Builder = new AlertDialog.Builder(_context);
                 AlertDialog alert = Builder.Create();
                 alert.SetTitle(Localise.GetString(I18N.MessBoxErrorTitle));

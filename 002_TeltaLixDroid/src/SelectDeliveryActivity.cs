@@ -261,7 +261,7 @@ namespace TeltaLix.Droid
         /// </summary>
         private void StatusLogOrders(bool flag, string message, List<DBOrder> list_orders, PaginationItem paginateItem)
         {
-            // The loading dialog stays shown on this path because nothing here hides it.
+            // ShowAlertMessage hides the loading dialog.
             if (list_orders == null)
             {
                 ShowAlertMessage(Localise.GetString(I18N.ORDER_SHOULD_BE_CACELED_FO_NEW_ORDER));
@@ -367,6 +367,7 @@ namespace TeltaLix.Droid
         {
             RunOnUiThread(() =>
             {
+                this.loading.Hide();
                 var alert = new Android.Support.V7.App.AlertDialog.Builder(this);
                 alert.SetTitle(Localise.GetString(I18N.ALERT));
                 alert.SetMessage(message);
