@@ -203,9 +203,11 @@ namespace TeltaLix.Droid
 					CheckCustomerRegion ();
 				} else {
 					// Only a Forbidden reply triggers a silent sign-in again. Any other failure
-					// leaves the loading dialog showing.
+					// hides the loading dialog.
 					if (message.ToUpper () == @"Forbidden".ToUpper ()) {
 						CheckUserToken ();
+					} else {
+						hideLoading ();
 					}
 				}
 			});
