@@ -77,8 +77,8 @@ namespace TeltaLix.Droid
 			{
 				isGettingRecords = true;
 				// A full page of 20 moves on to the next page; a shorter one asks for the page
-				// before curPageId instead.
-				ConnectManager.GetInstance().GetCheckExistingOrders(ConnectionHelper.GetInstance(new Activity()), StatusLogOrders, lastGetItemCount >= 20 ? curPageId + 1 : curPageId - 1);
+				// the server reported as next.
+				ConnectManager.GetInstance().GetCheckExistingOrders(ConnectionHelper.GetInstance(new Activity()), StatusLogOrders, lastGetItemCount >= 20 ? curPageId + 1 : nextVisitedPageId);
 			}
 		}
 
