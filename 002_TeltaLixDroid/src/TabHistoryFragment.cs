@@ -141,6 +141,11 @@ namespace TeltaLix.Droid
 						textViewStartMeal.Visibility = ViewStates.Visible;
 						textViewStartMeal.Text = Localise.FBData(FirebaseManager.AppConfig.remarks.myOrderListEmpty);
 					}
+					else
+					{
+						listOrdersHistory.Visibility = ViewStates.Visible;
+						textViewStartMeal.Visibility = ViewStates.Gone;
+					}
 
 					listOrdersHistory.Adapter = new HistoryAdapter(this.Activity, list_orders);
 					listOrdersHistory.SetSelection(curVisibleOrder); //maintain scroll bar to the last know save position
