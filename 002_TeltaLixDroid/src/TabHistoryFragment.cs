@@ -191,6 +191,8 @@ namespace TeltaLix.Droid
 			base.OnResume();
 			var user = LocalDataStore.GetInstance().GetUserAuth();
 
+			// A fetch from before a pause may still be running; its dialog goes before a new one replaces it.
+			alertLoading?.Dismiss();
 			alertLoading = new Dialog(Activity, Android.Resource.Style.ThemeTranslucentNoTitleBar);
 			alertLoading.SetCancelable(false);
 			alertLoading.SetCanceledOnTouchOutside(false);
