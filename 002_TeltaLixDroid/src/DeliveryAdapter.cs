@@ -63,11 +63,10 @@ namespace TeltaLix.Droid
 
             deliveryTime = view.FindViewById<ListView>(Resource.Id.delivery_time_array);
 
-            // Only the first color image is used; an empty color_image list would throw at index
-            // 0, since only null is checked.
+            // Only the first color image is used, when the list has one.
             if (item.image != null)
             {
-                if (item.image.color_image != null)
+                if (item.image.color_image != null && item.image.color_image.Count > 0)
                 {
                     if (item.image.color_image[0].image_url_xxl != null)
                     {
