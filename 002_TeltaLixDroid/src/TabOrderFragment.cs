@@ -103,7 +103,6 @@ namespace TeltaLix.Droid
 				{
 					hideLoading();
 					if (list_date_server == null || list_date_server.Count == 0) {
-						// This dialog is created but Show is never called.
 						var builder = new Android.App.AlertDialog.Builder(this.Activity);
 
 						var dialog = builder.Create();
@@ -112,6 +111,7 @@ namespace TeltaLix.Droid
 						dialog.SetButton(Localise.GetString(I18N.global_cancel), (s, ev) => {
 							return;
 						});
+						dialog.Show();
 						pickDateText.Text = string.Empty;
 						_dayOfLabel.Text = string.Empty;
 					} else {
@@ -245,8 +245,6 @@ namespace TeltaLix.Droid
 							Console.WriteLine ("CheckParseConfig");
 						} else {
 
-							// This dialog is also never shown, so a failed sign-in only hides the
-							// loading dialog.
 							var builder = new Android.App.AlertDialog.Builder(this.Activity);
 
 							var dialog= builder.Create();
@@ -255,6 +253,7 @@ namespace TeltaLix.Droid
 							dialog.SetButton(Localise.GetString(I18N.global_cancel), (s, ev) => {
 								return;
 							});
+							dialog.Show();
 						}
 					}
 				}
