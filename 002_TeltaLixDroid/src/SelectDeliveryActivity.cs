@@ -143,11 +143,11 @@ namespace TeltaLix.Droid
                         {
                             AvailableDeliveryTimes stime = s.deliveries[item];
                             var sub_s = (DateTime.Parse(stime.post_arrival, CultureInfo.InvariantCulture) - DateTime.Now);
-                            // The position key is id squared plus the slot index. For example, id
-                            // 3 and slot 2 give 11. Keys for different ids can collide, and
-                            // OnResume's Find returns only the first match. The countdown is
-                            // measured two days before post_arrival.
-                            SelectedDataManager.listAvailableTimesAfterTimer.Add(new DBCloseTimeDelivery() { value_timer = showDateTimeCorrect(sub_s - TimeSpan.FromDays(2)), position = (s.id * s.id) + item });
+                            // The position key pairs the id and the slot index one to one (Cantor
+                            // pairing). For example, id 3 and slot 2 give 17. No two entries share a
+                            // key, so OnResume's Find gets each one. The countdown is measured two
+                            // days before post_arrival.
+                            SelectedDataManager.listAvailableTimesAfterTimer.Add(new DBCloseTimeDelivery() { value_timer = showDateTimeCorrect(sub_s - TimeSpan.FromDays(2)), position = (s.id + item) * (s.id + item + 1) / 2 + item });
                         }
                     });
 
@@ -400,7 +400,7 @@ namespace TeltaLix.Droid
                              // Find returns null if no entry has this key, and the assignment
                              // would then throw. The keys and loop bounds must stay identical to
                              // StatusLogLocations.
-                             SelectedDataManager.listAvailableTimesAfterTimer.Find(sf => sf.position == ((sob.id * sob.id) + item)).value_timer = showDateTimeCorrect(sub_s - TimeSpan.FromDays(2));
+                             SelectedDataManager.listAvailableTimesAfterTimer.Find(sf => sf.position == ((sob.id + item) * (sob.id + item + 1) / 2 + item)).value_timer = showDateTimeCorrect(sub_s - TimeSpan.FromDays(2));
                          }
                      });
                  }
