@@ -160,6 +160,7 @@ namespace Tests
 			Assert.Contains("#order_status \"Look for order status : paid\"", detail);
 			Assert.Contains("paid -> canceled", Do("tap btn_cancel_order", "button positive"));
 			Assert.DoesNotContain("#btn_cancel_order", Host.Screen());
+			Assert.Matches("\"TL-21\"(\n.*){3}<@" + TeltaLix.Droid.Resource.Drawable.i_canceled + ">", Do("back"));
 		}
 
 		[Fact]

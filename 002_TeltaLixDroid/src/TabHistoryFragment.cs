@@ -201,9 +201,10 @@ namespace TeltaLix.Droid
 			text.Text = Localise.GetString(I18N.Loading);
 			alertLoading.Show();
 
-			// Blocks scroll loading until the first response arrives; nextVisitedPageId and
-			// lastGetItemCount reset so that response rebuilds the list.
+			// Blocks scroll loading until the first response arrives; curPageId, nextVisitedPageId
+			// and lastGetItemCount reset so that response rebuilds the list from page 1.
 			isGettingRecords = true;
+			curPageId = 1;
 			nextVisitedPageId = 1;
 			lastGetItemCount = 0;
 			ConnectManager.GetInstance().GetCheckExistingOrders(ConnectionHelper.GetInstance(new Activity()), StatusLogOrders, curPageId);
