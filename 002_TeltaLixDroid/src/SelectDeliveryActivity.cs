@@ -143,11 +143,11 @@ namespace TeltaLix.Droid
                         {
                             AvailableDeliveryTimes stime = s.deliveries[item];
                             var sub_s = (DateTime.Parse(stime.post_arrival, CultureInfo.InvariantCulture) - DateTime.Now);
-                            // The position key is id squared plus the slot index. For example, id
-                            // 3 and slot 2 give 11. Keys for different ids can collide, and
-                            // OnResume's Find returns only the first match. The countdown is
-                            // measured two days before post_arrival.
-                            SelectedDataManager.listAvailableTimesAfterTimer.Add(new DBCloseTimeDelivery() { value_timer = showDateTimeCorrect(sub_s - TimeSpan.FromDays(2)), position = (s.id * s.id) + item });
+                            // The position key pairs the id and the slot index one to one (Cantor
+                            // pairing). For example, id 3 and slot 2 give 17. No two entries share a
+                            // key, so OnResume's Find gets each one. The countdown is measured two
+                            // days before post_arrival.
+                            SelectedDataManager.listAvailableTimesAfterTimer.Add(new DBCloseTimeDelivery() { value_timer = showDateTimeCorrect(sub_s - TimeSpan.FromDays(2)), position = (s.id + item) * (s.id + item + 1) / 2 + item });
                         }
                     });
 
@@ -261,7 +261,7 @@ namespace TeltaLix.Droid
         /// </summary>
         private void StatusLogOrders(bool flag, string message, List<DBOrder> list_orders, PaginationItem paginateItem)
         {
-            // The loading dialog stays shown on this path because nothing here hides it.
+            // ShowAlertMessage hides the loading dialog.
             if (list_orders == null)
             {
                 ShowAlertMessage(Localise.GetString(I18N.ORDER_SHOULD_BE_CACELED_FO_NEW_ORDER));
@@ -367,6 +367,7 @@ namespace TeltaLix.Droid
         {
             RunOnUiThread(() =>
             {
+                this.loading.Hide();
                 var alert = new Android.Support.V7.App.AlertDialog.Builder(this);
                 alert.SetTitle(Localise.GetString(I18N.ALERT));
                 alert.SetMessage(message);
@@ -399,7 +400,7 @@ namespace TeltaLix.Droid
                              // Find returns null if no entry has this key, and the assignment
                              // would then throw. The keys and loop bounds must stay identical to
                              // StatusLogLocations.
-                             SelectedDataManager.listAvailableTimesAfterTimer.Find(sf => sf.position == ((sob.id * sob.id) + item)).value_timer = showDateTimeCorrect(sub_s - TimeSpan.FromDays(2));
+                             SelectedDataManager.listAvailableTimesAfterTimer.Find(sf => sf.position == ((sob.id + item) * (sob.id + item + 1) / 2 + item)).value_timer = showDateTimeCorrect(sub_s - TimeSpan.FromDays(2));
                          }
                      });
                  }
@@ -423,14 +424,14 @@ namespace TeltaLix.Droid
         }
 
         /// <summary>
-        /// Formats a span for display. Negative days give "0days". One or more days show days and
-        /// hours, for example 2d5h. Under a day shows hours and minutes. Under an hour shows
-        /// minutes and seconds. The Abs calls remove the minus sign from small negative spans.
+        /// Formats a span for display. Any negative span gives "0days". One or more days show days
+        /// and hours, for example 2d5h. Under a day shows hours and minutes. Under an hour shows
+        /// minutes and seconds.
         /// </summary>
         private string showDateTimeCorrect(TimeSpan res)
         {
             string _value = string.Format("{0}d{1}h{2}m", Math.Abs(res.Days), Math.Abs(res.Hours), Math.Abs(res.Minutes));
-            if (res.Days <= -1)
+            if (res < TimeSpan.Zero)
             {
                 _value = string.Format("{0}days", 0);
                 return _value;

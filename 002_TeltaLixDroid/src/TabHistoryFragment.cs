@@ -77,8 +77,8 @@ namespace TeltaLix.Droid
 			{
 				isGettingRecords = true;
 				// A full page of 20 moves on to the next page; a shorter one asks for the page
-				// before curPageId instead.
-				ConnectManager.GetInstance().GetCheckExistingOrders(ConnectionHelper.GetInstance(new Activity()), StatusLogOrders, lastGetItemCount >= 20 ? curPageId + 1 : curPageId - 1);
+				// the server reported as next.
+				ConnectManager.GetInstance().GetCheckExistingOrders(ConnectionHelper.GetInstance(new Activity()), StatusLogOrders, lastGetItemCount >= 20 ? curPageId + 1 : nextVisitedPageId);
 			}
 		}
 
@@ -141,6 +141,11 @@ namespace TeltaLix.Droid
 						textViewStartMeal.Visibility = ViewStates.Visible;
 						textViewStartMeal.Text = Localise.FBData(FirebaseManager.AppConfig.remarks.myOrderListEmpty);
 					}
+					else
+					{
+						listOrdersHistory.Visibility = ViewStates.Visible;
+						textViewStartMeal.Visibility = ViewStates.Gone;
+					}
 
 					listOrdersHistory.Adapter = new HistoryAdapter(this.Activity, list_orders);
 					listOrdersHistory.SetSelection(curVisibleOrder); //maintain scroll bar to the last know save position
@@ -186,6 +191,8 @@ namespace TeltaLix.Droid
 			base.OnResume();
 			var user = LocalDataStore.GetInstance().GetUserAuth();
 
+			// A fetch from before a pause may still be running; its dialog goes before a new one replaces it.
+			alertLoading?.Dismiss();
 			alertLoading = new Dialog(Activity, Android.Resource.Style.ThemeTranslucentNoTitleBar);
 			alertLoading.SetCancelable(false);
 			alertLoading.SetCanceledOnTouchOutside(false);
@@ -194,9 +201,10 @@ namespace TeltaLix.Droid
 			text.Text = Localise.GetString(I18N.Loading);
 			alertLoading.Show();
 
-			// Blocks scroll loading until the first response arrives; nextVisitedPageId and
-			// lastGetItemCount reset so that response rebuilds the list.
+			// Blocks scroll loading until the first response arrives; curPageId, nextVisitedPageId
+			// and lastGetItemCount reset so that response rebuilds the list from page 1.
 			isGettingRecords = true;
+			curPageId = 1;
 			nextVisitedPageId = 1;
 			lastGetItemCount = 0;
 			ConnectManager.GetInstance().GetCheckExistingOrders(ConnectionHelper.GetInstance(new Activity()), StatusLogOrders, curPageId);
