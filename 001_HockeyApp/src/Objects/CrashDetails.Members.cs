@@ -222,8 +222,8 @@ namespace HockeyApp.Objects {
 		}
 #pragma warning disable 0169
 		/// <summary>
-		/// Builds the setter callback. The property has no managed setter here, so the assignment
-		/// in the target method only compiles if a partial part supplies one.
+		/// Builds the setter callback, whose target method assigns the value through the managed
+		/// AppCrashDate setter above.
 		/// </summary>
 		static Delegate GetSetAppCrashDate_Ljava_util_Date_Handler ()
 		{

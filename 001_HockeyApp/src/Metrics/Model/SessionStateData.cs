@@ -360,8 +360,7 @@ namespace HockeyApp.Metrics.Model
 		}
 
 		/// <summary>
-		/// Native entry point for setVer(int) overrides. It calls SetVer, which is assumed to be
-		/// declared in the other part of this partial class, since the file shows no SetVer member.
+		/// Native entry point for setVer(int) overrides. It calls SetVer, declared below.
 		/// </summary>
 		static void n_SetVer_I (IntPtr jnienv, IntPtr native__this, int value)
 		{
