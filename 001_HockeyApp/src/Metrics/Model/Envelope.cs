@@ -1391,8 +1391,8 @@ namespace HockeyApp.Metrics.Model
 		private static System.Delegate cb_serialize_Ljava_io_Writer_;
 		private static IntPtr id_serialize_Ljava_io_Writer_;
 		/// <summary>
-		/// Hands the Java writer to the Java serialize method, wrapped as a JValue. The shown code
-		/// neither checks the writer for null nor flushes it.
+		/// Hands the Java writer to the Java serialize method, wrapped as a JValue. It neither
+		/// checks the writer for null nor flushes it.
 		/// </summary>
 		public virtual void Serialize (global::Java.IO.Writer p0)
 		{
