@@ -464,8 +464,7 @@ namespace HockeyApp.Metrics.Model
             Application __this = Java.Lang.Object.GetObject<Application>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
             Java.IO.Writer writer = Java.Lang.Object.GetObject<Java.IO.Writer>(native_writer, JniHandleOwnership.DoNotTransfer);
             // When SerializeContent returns null, Java receives a null string reference.
-            IntPtr result = JNIEnv.NewString(__this.SerializeContent(writer));
-            return result;
+            return JNIEnv.NewString(__this.SerializeContent(writer));
         }
 
         [Register("serializeContent", "(Ljava/io/Writer;)Ljava/lang/String;", "GetSerializeContent_Ljava_io_Writer_Handler")]

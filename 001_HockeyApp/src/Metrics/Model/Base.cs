@@ -309,8 +309,7 @@ namespace HockeyApp.Metrics.Model
         {
             Base __this = Java.Lang.Object.GetObject<Base>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
             Java.IO.Writer writer = Java.Lang.Object.GetObject<Java.IO.Writer>(native_writer, JniHandleOwnership.DoNotTransfer);
-            IntPtr result = JNIEnv.NewString(__this.SerializeContent(writer));
-            return result;
+            return JNIEnv.NewString(__this.SerializeContent(writer));
         }
 
         [Register("serializeContent", "(Ljava/io/Writer;)Ljava/lang/String;", "GetSerializeContent_Ljava_io_Writer_Handler")]
