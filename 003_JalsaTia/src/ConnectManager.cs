@@ -31,7 +31,6 @@ namespace JalsaTia
         #region Private:
         private static ConnectManager _instance;
         private static object _lockCreate = new object();
-        static RemoteCertificateValidationCallback bc;
         #endregion
 
         #region Get Instance:
