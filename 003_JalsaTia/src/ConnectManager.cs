@@ -73,7 +73,7 @@ namespace JalsaTia
                     try
                     {
 
-                        string url = string.Format("customers/add_player");
+                        string url = "customers/add_player";
                         RestRequest request = new RestRequest(url, Method.POST);
                         request.AddHeader("authorization", "Token token=\"" + customer_token + "\"");
                         request.AddHeader("content-type", "multipart/form-data");
@@ -1020,8 +1020,7 @@ namespace JalsaTia
                         }
                         else
                         {
-                            Exception myExecption = new Exception(response.StatusCode.ToString());
-                            status(false, myExecption.Message);
+                            status(false, response.StatusCode.ToString());
                         }
                     }
                     catch (Exception err)
@@ -1069,8 +1068,7 @@ namespace JalsaTia
                         }
                         else
                         {
-                            Exception myExecption = new Exception(response.StatusCode.ToString());
-                            status(false, myExecption.Message, null);
+                            status(false, response.StatusCode.ToString(), null);
                         }
                     }
                     catch (Exception err)
@@ -1118,8 +1116,7 @@ namespace JalsaTia
                         }
                         else
                         {
-                            Exception myExecption = new Exception(response.StatusCode.ToString());
-                            status(false, myExecption.Message, null);
+                            status(false, response.StatusCode.ToString(), null);
                         }
                     }
                     catch (Exception err)
