@@ -268,7 +268,7 @@ namespace JalsaTia
                         ResponceError errorResult =
                             JsonConvert.DeserializeObject<ResponceError>(result);
                         
-                        if (errorResult.code == 401)
+                        if (errorResult.code == (int)HttpStatusCode.Unauthorized)
                         {
                             status(false, Localise.FBData(FirebaseManager.AppConfig.popups.authenticationFailed));
                         }
