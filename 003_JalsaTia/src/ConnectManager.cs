@@ -78,9 +78,9 @@ namespace JalsaTia
                         request.AddHeader("authorization", "Token token=\"" + customer_token + "\"");
                         request.AddHeader("content-type", "multipart/form-data");
                         request.AddParameter("locale", Localise.currLocale);
-                        foreach (KeyValuePair<string, string> temp in detail)
+                        foreach (KeyValuePair<string, string> parameter in detail)
                         {
-                            request.AddParameter(temp.Key, temp.Value);
+                            request.AddParameter(parameter.Key, parameter.Value);
                         }
                         IRestResponse response = restClient.Execute(request);
 
@@ -230,9 +230,9 @@ namespace JalsaTia
                 request.AddHeader("content-type", "multipart/form-data");
                 request.AddParameter("locale", Localise.currLocale);
               
-                foreach (KeyValuePair<string, string> temp in detail)
+                foreach (KeyValuePair<string, string> parameter in detail)
                 {
-                    request.AddParameter(temp.Key, temp.Value);
+                    request.AddParameter(parameter.Key, parameter.Value);
                 }
                 
                 try
@@ -419,9 +419,9 @@ namespace JalsaTia
                     request.AddHeader("Content-Type", "multipart/form-data");
                     request.AddParameter("locale", Localise.currLocale);
                   
-                    foreach (KeyValuePair<string, string> temp in detail)
+                    foreach (KeyValuePair<string, string> parameter in detail)
                     {
-                        request.AddParameter(temp.Key, temp.Value);
+                        request.AddParameter(parameter.Key, parameter.Value);
                     }
                     try
                     {
@@ -472,9 +472,9 @@ namespace JalsaTia
                     request.AddHeader("authorization", "Token token=\"" + site_token + "\"");
                     request.AddHeader("content-type", "multipart/form-data");
                     request.AddParameter("locale", Localise.currLocale);
-                    foreach (KeyValuePair<string, string> temp in detail)
+                    foreach (KeyValuePair<string, string> parameter in detail)
                     {
-                        request.AddParameter(temp.Key, temp.Value);
+                        request.AddParameter(parameter.Key, parameter.Value);
                     }
 
                     IRestResponse response = restClient.Execute(request);
@@ -516,10 +516,10 @@ namespace JalsaTia
                     request.AddHeader("authorization", "Token token=\"" + customer_token + "\"");
                     request.AddHeader("Content-Type", "multipart/form-data");
                     request.AddParameter("locale", Localise.currLocale);
-                    foreach (KeyValuePair<string, string> temp in detail)
+                    foreach (KeyValuePair<string, string> parameter in detail)
                     {
-                        System.Console.WriteLine(temp.Key);
-                        request.AddParameter(temp.Key, temp.Value);
+                        System.Console.WriteLine(parameter.Key);
+                        request.AddParameter(parameter.Key, parameter.Value);
                     }
                     IRestResponse response = restClient.Execute(request);
                     Console.WriteLine(response);
@@ -951,9 +951,9 @@ namespace JalsaTia
                     request.AddHeader("authorization", "Token token=\"" + customer_token + "\"");
                     request.AddHeader("content-type", "multipart/form-data");
                     request.AddParameter("locale", Localise.currLocale);
-                    foreach (KeyValuePair<string, string> temp in detail)
+                    foreach (KeyValuePair<string, string> parameter in detail)
                     {
-                        request.AddParameter(temp.Key, temp.Value);
+                        request.AddParameter(parameter.Key, parameter.Value);
                     }
 
                     IRestResponse response = restClient.Execute(request);
@@ -995,9 +995,9 @@ namespace JalsaTia
                     RestRequest request = new RestRequest("orders", Method.POST);
                     request.AddHeader("authorization", "Token token=\"" + customer_token + "\"");
                     request.AddHeader("content-type", "multipart/form-data");
-                    foreach (KeyValuePair<string, string> temp in detail)
+                    foreach (KeyValuePair<string, string> parameter in detail)
                     {
-                        request.AddParameter(temp.Key, temp.Value);
+                        request.AddParameter(parameter.Key, parameter.Value);
                     }
 
                     try
@@ -1196,9 +1196,9 @@ namespace JalsaTia
                     request.AddHeader("content-type", "multipart/form-data");
                     request.AddParameter("locale", Localise.currLocale);
 
-                    foreach (DBStock temp in list_stock_id)
+                    foreach (DBStock stock in list_stock_id)
                     {
-                        request.AddParameter("items[product_" + temp.product_id + "]", temp.count);
+                        request.AddParameter("items[product_" + stock.product_id + "]", stock.count);
                     }
 
                     IRestResponse response = client.Execute(request);
@@ -1411,9 +1411,9 @@ namespace JalsaTia
                     request.AddHeader("authorization", "Token token=\"" + customer_token + "\"");
                     request.AddHeader("content-type", "multipart/form-data");
                     request.AddParameter("locale", Localise.currLocale);
-                    foreach (KeyValuePair<string, string> temp in detail)
+                    foreach (KeyValuePair<string, string> parameter in detail)
                     {
-                        request.AddParameter(temp.Key, temp.Value);
+                        request.AddParameter(parameter.Key, parameter.Value);
                     }
 
                     IRestResponse response = restClient.Execute(request);
@@ -1478,9 +1478,9 @@ namespace JalsaTia
                     request.AddHeader("authorization", "Token token=\"" + customer_token + "\"");
                     request.AddHeader("content-type", "multipart/form-data");
                     request.AddParameter("locale", Localise.currLocale);
-                    foreach (KeyValuePair<string, string> temp in detail)
+                    foreach (KeyValuePair<string, string> parameter in detail)
                     {
-                        request.AddParameter(temp.Key, temp.Value);
+                        request.AddParameter(parameter.Key, parameter.Value);
                     }
 
                     IRestResponse response = restClient.Execute(request);
