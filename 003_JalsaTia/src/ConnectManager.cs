@@ -1227,8 +1227,8 @@ namespace JalsaTia
                         }
                         else
                         {
-                            ErrorStatusItemOverride eosio = JsonConvert.DeserializeObject<ErrorStatusItemOverride>(result);
-                            status(false, eosio.message, null);
+                            ErrorStatusItemOverride errorResult = JsonConvert.DeserializeObject<ErrorStatusItemOverride>(result);
+                            status(false, errorResult.message, null);
                         }
                     }
                     catch (Exception err)
@@ -1514,8 +1514,8 @@ namespace JalsaTia
                         }
                         else
                         {
-                            ErrorStatusItemOverride eosio = JsonConvert.DeserializeObject<ErrorStatusItemOverride>(result);
-                            status(false, eosio.message, null);
+                            ErrorStatusItemOverride errorResult = JsonConvert.DeserializeObject<ErrorStatusItemOverride>(result);
+                            status(false, errorResult.message, null);
                         }
                     }
                     catch (Exception err)
