@@ -291,22 +291,22 @@ namespace JalsaTia
 
             return result;
         }
-        public void AddListStock(List<DBStock> cards)
+        public void AddListStock(List<DBStock> stocks)
         {
             using var conn = GetConnection();
             conn.DropTable<DBStock>();
             conn.CreateTable<DBStock>();
-            foreach (var item in cards)
+            foreach (var item in stocks)
             {
                 conn.Insert(item);
             }
         }
 
-        public void UpdateOneStock(DBStock card)
+        public void UpdateOneStock(DBStock stock)
         {
             using var conn = GetConnection();
             conn.CreateTable<DBStock>();
-            conn.Update(card);
+            conn.Update(stock);
         }
 
         public List<DBStock> GetListStock()
@@ -411,12 +411,12 @@ namespace JalsaTia
             return result;
         }
 
-        public void AddTestOrder(List<DBOrder> cards)
+        public void AddTestOrder(List<DBOrder> orders)
         {
             using var conn = GetConnection();
             conn.DropTable<DBOrder>();
             conn.CreateTable<DBOrder>();
-            foreach (var item in cards)
+            foreach (var item in orders)
             {
                 conn.Insert(item);
             }
