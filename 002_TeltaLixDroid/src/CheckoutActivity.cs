@@ -86,7 +86,7 @@ namespace TeltaLix.Droid
             SupportActionBar.SetDisplayHomeAsUpEnabled(true);
             SupportActionBar.SetHomeButtonEnabled(true);
             toolbar.SetNavigationIcon(Resource.Drawable.arrow_back);
-            toolbar.SetTitleTextColor((int)new Color(255, 255, 255));
+            toolbar.SetTitleTextColor(new Color(255, 255, 255));
 
             delivery = FindViewById<TextView>(Resource.Id.delivery_not_available);
             TextView delivery_time_items = FindViewById<TextView>(Resource.Id.delibery_time_items);
@@ -246,7 +246,7 @@ namespace TeltaLix.Droid
 			// Tag holds a boxed float, so it must be unboxed as float before converting to
 			// decimal. A direct cast to decimal would throw InvalidCastException. The float
 			// conversion can carry small binary error: 0.15f becomes roughly 0.150000006.
-			pescent_total = (Decimal)(float)((TextView)last_tips).Tag;
+			pescent_total = (Decimal)(float)last_tips.Tag;
 
             // A new adapter is built with a zero discount argument, and the stored coupon discount
             // is then copied in, so an applied coupon survives a tip change.

@@ -75,7 +75,7 @@ namespace TeltaLix.Droid
 			SupportActionBar.SetDisplayHomeAsUpEnabled (true);
 			SupportActionBar.SetHomeButtonEnabled (true);
 			abar.SetNavigationIcon (Resource.Drawable.ic_action_back);
-			abar.SetTitleTextColor ((int)new Color (255, 255, 255));
+			abar.SetTitleTextColor (new Color (255, 255, 255));
 
 			imgProfile = FindViewById<ImageView> (Resource.Id.imageview_avatar);
 
