@@ -62,8 +62,7 @@ namespace TeltaLix.Droid
             File storageDir = context.GetExternalFilesDir(Environment.DirectoryPictures);
             // CreateTempFile adds a unique number after the prefix, so two calls in the same
             // second still give different files, e.g. JPEG_20240101_120000_123.jpg.
-            File image = File.CreateTempFile(imageFileName, /* prefix */ ".jpg", /* suffix */ storageDir /* directory */ );
-            return image;
+            return File.CreateTempFile(imageFileName, /* prefix */ ".jpg", /* suffix */ storageDir /* directory */ );
         }
 
         public static Bitmap LoadAndResizeBitmap(this string fileName, int width, int height)
@@ -91,9 +90,7 @@ namespace TeltaLix.Droid
             // Now we will load the image and have BitmapFactory resize it for us.
             options.InSampleSize = inSampleSize;
             options.InJustDecodeBounds = false;
-            Bitmap resizedBitmap = BitmapFactory.DecodeFile(fileName, options);
-
-            return resizedBitmap;
+            return BitmapFactory.DecodeFile(fileName, options);
         }
     }
 }

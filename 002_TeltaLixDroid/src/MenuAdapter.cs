@@ -40,8 +40,7 @@ namespace TeltaLix.Droid
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             View view = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.food_list_item, parent, false);
-            MenuViewHolder vh = new MenuViewHolder(view, openProductDetailPage, plusMinus);
-            return vh;
+            return new MenuViewHolder(view, openProductDetailPage, plusMinus);
         }
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
