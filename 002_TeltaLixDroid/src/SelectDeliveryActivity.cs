@@ -102,8 +102,7 @@ namespace TeltaLix.Droid
                 Console.Write("Parent touched\n");
                 for (int item = 0; item < childListViews.Count; item++)
                 {
-                    ListView chls = childListViews[item];
-                    chls.Parent.RequestDisallowInterceptTouchEvent(false);
+                    childListViews[item].Parent.RequestDisallowInterceptTouchEvent(false);
                 }
             }
             return false;
