@@ -15,10 +15,10 @@ namespace TeltaLix.Droid
         private Context context;
         private View _view;
         List<string> list_settings;
-        public SettingsAdapter(Activity c, List<string> _list_orders)
+        public SettingsAdapter(Activity c, List<string> _list_settings)
         {
             context = c;
-            list_settings = _list_orders;
+            list_settings = _list_settings;
         }
         public override long GetItemId(int position)
         {
