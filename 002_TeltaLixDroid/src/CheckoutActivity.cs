@@ -436,16 +436,16 @@ namespace TeltaLix.Droid
                             itemoverride = list_items.FirstOrDefault();
                             // The red flag is cleared on every product first, so a product that is
                             // back in stock loses its mark on a repeat check.
-                            selectedProducts.ForEach(obj =>
+                            selectedProducts.ForEach(product =>
                             {
-                                obj.flag_red = false;
+                                product.flag_red = false;
                                 if (itemoverride.messages.insufficient_stock != null)
                                 {
                                     for (int i = 0; i < itemoverride.messages.insufficient_stock.Count; i++)
                                     {
-                                        if (obj.product_id == itemoverride.messages.insufficient_stock[i])
+                                        if (product.product_id == itemoverride.messages.insufficient_stock[i])
                                         {
-                                            obj.flag_red = true;
+                                            product.flag_red = true;
                                         }
                                     }
                                 }
