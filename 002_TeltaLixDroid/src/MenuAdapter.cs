@@ -87,14 +87,14 @@ namespace TeltaLix.Droid
                     vh.loadingImageView.Visibility = ViewStates.Visible;
                 }
 
-                var rc = Picasso.With(context).Load(imageLinks[position]);
+                var request = Picasso.With(context).Load(imageLinks[position]);
                 if (imageCached[position])
                 {
                     // Once an image has been shown, it is asked for from Picasso's cache only,
                     // with no network request.
-                    rc = rc.NetworkPolicy(NetworkPolicy.Offline);
+                    request = request.NetworkPolicy(NetworkPolicy.Offline);
                 }
-                rc.Error(Resource.Drawable.no_product_picture)
+                request.Error(Resource.Drawable.no_product_picture)
                 .Into(vh.foodImageView, () =>
                 {
                     // The callbacks capture this bind's holder and position; if the holder is
