@@ -31,7 +31,6 @@ namespace JalsaTia
         #region Private:
         private static ConnectManager _instance;
         private static object _lockCreate = new object();
-        static RemoteCertificateValidationCallback bc;
         #endregion
 
         #region Get Instance:
@@ -74,14 +73,14 @@ namespace JalsaTia
                     try
                     {
 
-                        string url = string.Format("customers/add_player");
+                        string url = "customers/add_player";
                         RestRequest request = new RestRequest(url, Method.POST);
                         request.AddHeader("authorization", "Token token=\"" + customer_token + "\"");
                         request.AddHeader("content-type", "multipart/form-data");
                         request.AddParameter("locale", Localise.currLocale);
-                        foreach (KeyValuePair<string, string> temp in detail)
+                        foreach (KeyValuePair<string, string> parameter in detail)
                         {
-                            request.AddParameter(temp.Key, temp.Value);
+                            request.AddParameter(parameter.Key, parameter.Value);
                         }
                         IRestResponse response = restClient.Execute(request);
 
@@ -231,9 +230,9 @@ namespace JalsaTia
                 request.AddHeader("content-type", "multipart/form-data");
                 request.AddParameter("locale", Localise.currLocale);
               
-                foreach (KeyValuePair<string, string> temp in detail)
+                foreach (KeyValuePair<string, string> parameter in detail)
                 {
-                    request.AddParameter(temp.Key, temp.Value);
+                    request.AddParameter(parameter.Key, parameter.Value);
                 }
                 
                 try
@@ -269,7 +268,7 @@ namespace JalsaTia
                         ResponceError errorResult =
                             JsonConvert.DeserializeObject<ResponceError>(result);
                         
-                        if (errorResult.code == 401)
+                        if (errorResult.code == (int)HttpStatusCode.Unauthorized)
                         {
                             status(false, Localise.FBData(FirebaseManager.AppConfig.popups.authenticationFailed));
                         }
@@ -420,9 +419,9 @@ namespace JalsaTia
                     request.AddHeader("Content-Type", "multipart/form-data");
                     request.AddParameter("locale", Localise.currLocale);
                   
-                    foreach (KeyValuePair<string, string> temp in detail)
+                    foreach (KeyValuePair<string, string> parameter in detail)
                     {
-                        request.AddParameter(temp.Key, temp.Value);
+                        request.AddParameter(parameter.Key, parameter.Value);
                     }
                     try
                     {
@@ -473,9 +472,9 @@ namespace JalsaTia
                     request.AddHeader("authorization", "Token token=\"" + site_token + "\"");
                     request.AddHeader("content-type", "multipart/form-data");
                     request.AddParameter("locale", Localise.currLocale);
-                    foreach (KeyValuePair<string, string> temp in detail)
+                    foreach (KeyValuePair<string, string> parameter in detail)
                     {
-                        request.AddParameter(temp.Key, temp.Value);
+                        request.AddParameter(parameter.Key, parameter.Value);
                     }
 
                     IRestResponse response = restClient.Execute(request);
@@ -517,10 +516,10 @@ namespace JalsaTia
                     request.AddHeader("authorization", "Token token=\"" + customer_token + "\"");
                     request.AddHeader("Content-Type", "multipart/form-data");
                     request.AddParameter("locale", Localise.currLocale);
-                    foreach (KeyValuePair<string, string> temp in detail)
+                    foreach (KeyValuePair<string, string> parameter in detail)
                     {
-                        System.Console.WriteLine(temp.Key);
-                        request.AddParameter(temp.Key, temp.Value);
+                        System.Console.WriteLine(parameter.Key);
+                        request.AddParameter(parameter.Key, parameter.Value);
                     }
                     IRestResponse response = restClient.Execute(request);
                     Console.WriteLine(response);
@@ -952,9 +951,9 @@ namespace JalsaTia
                     request.AddHeader("authorization", "Token token=\"" + customer_token + "\"");
                     request.AddHeader("content-type", "multipart/form-data");
                     request.AddParameter("locale", Localise.currLocale);
-                    foreach (KeyValuePair<string, string> temp in detail)
+                    foreach (KeyValuePair<string, string> parameter in detail)
                     {
-                        request.AddParameter(temp.Key, temp.Value);
+                        request.AddParameter(parameter.Key, parameter.Value);
                     }
 
                     IRestResponse response = restClient.Execute(request);
@@ -996,9 +995,9 @@ namespace JalsaTia
                     RestRequest request = new RestRequest("orders", Method.POST);
                     request.AddHeader("authorization", "Token token=\"" + customer_token + "\"");
                     request.AddHeader("content-type", "multipart/form-data");
-                    foreach (KeyValuePair<string, string> temp in detail)
+                    foreach (KeyValuePair<string, string> parameter in detail)
                     {
-                        request.AddParameter(temp.Key, temp.Value);
+                        request.AddParameter(parameter.Key, parameter.Value);
                     }
 
                     try
@@ -1021,8 +1020,7 @@ namespace JalsaTia
                         }
                         else
                         {
-                            Exception myExecption = new Exception(response.StatusCode.ToString());
-                            status(false, myExecption.Message);
+                            status(false, response.StatusCode.ToString());
                         }
                     }
                     catch (Exception err)
@@ -1070,8 +1068,7 @@ namespace JalsaTia
                         }
                         else
                         {
-                            Exception myExecption = new Exception(response.StatusCode.ToString());
-                            status(false, myExecption.Message, null);
+                            status(false, response.StatusCode.ToString(), null);
                         }
                     }
                     catch (Exception err)
@@ -1119,8 +1116,7 @@ namespace JalsaTia
                         }
                         else
                         {
-                            Exception myExecption = new Exception(response.StatusCode.ToString());
-                            status(false, myExecption.Message, null);
+                            status(false, response.StatusCode.ToString(), null);
                         }
                     }
                     catch (Exception err)
@@ -1200,9 +1196,9 @@ namespace JalsaTia
                     request.AddHeader("content-type", "multipart/form-data");
                     request.AddParameter("locale", Localise.currLocale);
 
-                    foreach (DBStock temp in list_stock_id)
+                    foreach (DBStock stock in list_stock_id)
                     {
-                        request.AddParameter("items[product_" + temp.product_id + "]", temp.count);
+                        request.AddParameter("items[product_" + stock.product_id + "]", stock.count);
                     }
 
                     IRestResponse response = client.Execute(request);
@@ -1231,8 +1227,8 @@ namespace JalsaTia
                         }
                         else
                         {
-                            ErrorStatusItemOverride eosio = JsonConvert.DeserializeObject<ErrorStatusItemOverride>(result);
-                            status(false, eosio.message, null);
+                            ErrorStatusItemOverride errorResult = JsonConvert.DeserializeObject<ErrorStatusItemOverride>(result);
+                            status(false, errorResult.message, null);
                         }
                     }
                     catch (Exception err)
@@ -1415,9 +1411,9 @@ namespace JalsaTia
                     request.AddHeader("authorization", "Token token=\"" + customer_token + "\"");
                     request.AddHeader("content-type", "multipart/form-data");
                     request.AddParameter("locale", Localise.currLocale);
-                    foreach (KeyValuePair<string, string> temp in detail)
+                    foreach (KeyValuePair<string, string> parameter in detail)
                     {
-                        request.AddParameter(temp.Key, temp.Value);
+                        request.AddParameter(parameter.Key, parameter.Value);
                     }
 
                     IRestResponse response = restClient.Execute(request);
@@ -1482,9 +1478,9 @@ namespace JalsaTia
                     request.AddHeader("authorization", "Token token=\"" + customer_token + "\"");
                     request.AddHeader("content-type", "multipart/form-data");
                     request.AddParameter("locale", Localise.currLocale);
-                    foreach (KeyValuePair<string, string> temp in detail)
+                    foreach (KeyValuePair<string, string> parameter in detail)
                     {
-                        request.AddParameter(temp.Key, temp.Value);
+                        request.AddParameter(parameter.Key, parameter.Value);
                     }
 
                     IRestResponse response = restClient.Execute(request);
@@ -1518,8 +1514,8 @@ namespace JalsaTia
                         }
                         else
                         {
-                            ErrorStatusItemOverride eosio = JsonConvert.DeserializeObject<ErrorStatusItemOverride>(result);
-                            status(false, eosio.message, null);
+                            ErrorStatusItemOverride errorResult = JsonConvert.DeserializeObject<ErrorStatusItemOverride>(result);
+                            status(false, errorResult.message, null);
                         }
                     }
                     catch (Exception err)
